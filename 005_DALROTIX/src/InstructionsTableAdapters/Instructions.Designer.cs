@@ -1,0 +1,7 @@
+namespace DALROTIX.InstructionsTableAdapters {
+
+   public class Instructions {
+      public Instructions() {
+      }
+   }
+}
