@@ -769,7 +769,7 @@ namespace DALROTIX {
                 "Clear Grid Layouts", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.OK) {
                 try {
                     // find all files named "DALROTIXForm*.xml" in the local parameter path
-                    string[] files = System.IO.Directory.GetFiles(DALROTIXInfo.LocalParmPath, "DALROTIXForm*.xml");
+                    string[] files = System.IO.Directory.GetFiles(DALROTIXInfo.LocalParmPath, "DALROTIXForm*.XML");
                     if (files != null && files.Length > 0) {
                         foreach (string file in files) {
                             System.IO.File.Delete(file);

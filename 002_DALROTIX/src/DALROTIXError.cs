@@ -506,7 +506,7 @@ namespace DALROTIX {
 		private void btnOK_Click(object sender, System.EventArgs e) {
 			try {
 				// save the details of the error
-				string pdfFile = DALROTIXInfo.LocalDocumentPath + "\\Error.pdf";
+				string pdfFile = System.IO.Path.Combine(DALROTIXInfo.LocalDocumentPath, "Error.pdf");
 				this.treeListError.ExportToPdf(pdfFile);
 			}
 			catch (Exception ex) {

@@ -11,6 +11,10 @@ namespace DALROTIX
         Skipped,
         Deleted,
         Failed,
-        Error
+        Error,
+        // Other names for the same statuses, as the import uses them.
+        Success = Successful,
+        Failure = Failed,
+        Fatal = Error
     }
 }

@@ -48,8 +48,8 @@ namespace DALROTIX
 
 			// Spaces are removed from the name. Example: "My App" gives
 			// "<LocalParmPath>\MyAppLog.txt" and "MyAppLogOld.txt".
-			_logFileName = DALROTIXInfo.LocalParmPath + "\\" + filename.Replace(" ", "") + "Log.txt";
-			_oldLogFileName = DALROTIXInfo.LocalParmPath + "\\" + filename.Replace(" ", "") + "LogOld.txt";
+			_logFileName = Path.Combine(DALROTIXInfo.LocalParmPath, filename.Replace(" ", "") + "Log.txt");
+			_oldLogFileName = Path.Combine(DALROTIXInfo.LocalParmPath, filename.Replace(" ", "") + "LogOld.txt");
             // Runs before the file is registered, so the file and directory exist by then.
             InitializeLog();
 			DALROTIXInfo.AddErrorFile(new DALROTIXErrorFile(_logFileName));
@@ -84,6 +84,17 @@ namespace DALROTIX
             get
             {
                 return _logFileName;
+            }
+        }
+
+        /// <summary>
+        /// The application's logger, the one DALROTIXInfo holds.
+        /// </summary>
+        static public BaseLogger CurrentLogger
+        {
+            get
+            {
+                return DALROTIXInfo.CurrentLogger;
             }
         }
         #endregion

@@ -173,9 +173,8 @@ namespace DALROTIX
                     strFile = "DALROTIX";
                 }
                 fileName = strFile;
-                // A backslash is used as the separator, so a path ending in "\" gives a double
-                // separator. Example: "C:\App" and "Tool" give "C:\App\Tool.xml".
-                fullFileName = string.Format("{0}\\{1}.xml", strPath, strFile);
+                // The system's separator is used. Example: "C:\App" and "Tool" give "C:\App\Tool.xml".
+                fullFileName = Path.Combine(strPath, strFile + ".xml");
                 DALROTIXInfo.AddErrorFile(new DALROTIXErrorFile(fullFileName));
                 fiSettingsFile = new FileInfo(fullFileName);
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
 using DALROTIX.Quick;
-using DALROTIX.Quick.Canada;
 
 namespace DALROTIX
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 
-using DALROTIXUtilities;
 
 
 namespace DALROTIX
@@ -472,6 +471,7 @@ namespace DALROTIX
                 {
                     case DALROTIX.Quick.enQParmUserType.Customer:
                     case DALROTIX.Quick.enQParmUserType.Order:
+                    case DALROTIX.Quick.enQParmUserType.Tall:
                         // Customer and Order both read the seven customer slots, and Item and
                         // Detail both read the five item slots. A type not listed here adds
                         // nothing.
@@ -486,6 +486,7 @@ namespace DALROTIX
 
                     case DALROTIX.Quick.enQParmUserType.Item:
                     case DALROTIX.Quick.enQParmUserType.Detail:
+                    case DALROTIX.Quick.enQParmUserType.ShortLong:
                         makeWidget(result, inParm.ItemOption001, pType, 1, inParm);
                         makeWidget(result, inParm.ItemOption002, pType, 2, inParm);
                         makeWidget(result, inParm.ItemOption003, pType, 3, inParm);

@@ -4,7 +4,6 @@ using System.Data;
 using DALROTIX;
 using DevExpress.XtraGrid.Views.Grid;
 
-using CCRQB;
 
 namespace DALROTIX
 {

@@ -1,8 +1,6 @@
 using System;
 using DALROTIX.Quick;
 using DALROTIX;
-using DALROTIXNetData.Form;
-using DALROTIX.Forms;
 
 namespace DALROTIX
 {

@@ -87,6 +87,7 @@ namespace DALROTIX
         private DevExpress.XtraBars.BarSubItem mnuForms;
         private DevExpress.XtraBars.BarButtonItem mnuFormsInstructions;
         private DevExpress.XtraBars.BarButtonItem mnuFormsItems;
+        private DevExpress.XtraBars.BarButtonItem mnuFormsPreferences;
         private DevExpress.XtraGrid.Columns.GridColumn colItemID;
         private DevExpress.XtraGrid.Columns.GridColumn colIsActive;
         private DevExpress.XtraGrid.Columns.GridColumn colDescription;
@@ -212,6 +213,7 @@ namespace DALROTIX
             this.mnuForms = new DevExpress.XtraBars.BarSubItem();
             this.mnuFormsInstructions = new DevExpress.XtraBars.BarButtonItem();
             this.mnuFormsItems = new DevExpress.XtraBars.BarButtonItem();
+            this.mnuFormsPreferences = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.BaseFormBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dxErrorProviderBase)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgItems)).BeginInit();
@@ -249,8 +251,9 @@ namespace DALROTIX
             this.BaseFormBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.mnuForms,
             this.mnuFormsInstructions,
-            this.mnuFormsItems});
-            this.BaseFormBarManager.MaxItemId = 35;
+            this.mnuFormsItems,
+            this.mnuFormsPreferences});
+            this.BaseFormBarManager.MaxItemId = 36;
             //
             // sbarStatus
             //
@@ -851,7 +854,8 @@ namespace DALROTIX
             this.mnuForms.Id = 32;
             this.mnuForms.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuFormsInstructions),
-            new DevExpress.XtraBars.LinkPersistInfo(this.mnuFormsItems)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.mnuFormsItems),
+            new DevExpress.XtraBars.LinkPersistInfo(this.mnuFormsPreferences)});
             this.mnuForms.Name = "mnuForms";
             //
             // mnuFormsInstructions
@@ -867,6 +871,13 @@ namespace DALROTIX
             this.mnuFormsItems.Id = 34;
             this.mnuFormsItems.Name = "mnuFormsItems";
             this.mnuFormsItems.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuFormsItems_ItemClick);
+            //
+            // mnuFormsPreferences
+            //
+            this.mnuFormsPreferences.Caption = "Preferences";
+            this.mnuFormsPreferences.Id = 35;
+            this.mnuFormsPreferences.Name = "mnuFormsPreferences";
+            this.mnuFormsPreferences.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnuFormsPreferences_ItemClick);
             //
             // Dalbelio
             //
@@ -1304,7 +1315,7 @@ namespace DALROTIX
                 // Only orders that are not closed are matched by reference number, so a selected
                 // row whose order has since been closed adds no lines to the sheet and raises no
                 // error.
-                if (workingOrder.Find(new Filter(enFilterType.RefNumber, orderNumber),new Filter(enFilterType.NotClosed),new Filter(new DALROTIXGuidCustom())))
+                if (workingOrder.Find(new Filter(enFilterType.RefNumber, orderNumber),new Filter(enFilterType.NotClosed),new Filter(enFilterType.IncludeLineItems),new Filter(new DALROTIXGuidCustom())))
 
                 {
                     workingOrder.SetCustomFieldMaps(orderparmList.ToArray());
@@ -1454,6 +1465,12 @@ namespace DALROTIX
             DALROTIXReportExpress Express = new DALROTIXReportExpress(DalbelioParm.InstructionPrefix, "Instructions", companyParm, report);
 
             using (DALROTIXReportEdit dialog = new DALROTIXReportEdit(DalbelioParm.InstructionPrefix, enReportPrint.AskOnce, RunReport, companyParm, Express))
+            { dialog.ShowDialog(); }
+        }
+
+        private void mnuFormsPreferences_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            using (DalbelioPreference dialog = new DalbelioPreference(companyParm))
             { dialog.ShowDialog(); }
         }
 

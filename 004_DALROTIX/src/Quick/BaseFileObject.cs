@@ -218,6 +218,14 @@ namespace DALROTIX.Quick
         {
             dataExtensions = new ArrayList();
         }
+        protected void logError(String message)
+        {
+            DALROTIXInfo.CurrentLogger.logError(message);
+        }
+        protected void logCritical(String message)
+        {
+            DALROTIXInfo.CurrentLogger.logCritical(message);
+        }
         /// <summary>
         /// Minlevel query
         /// </summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 
-using DALROTIXLibMisc;
 
 namespace DALROTIX.Quick
 {

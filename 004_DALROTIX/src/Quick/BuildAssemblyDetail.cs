@@ -1,5 +1,4 @@
 using System.Xml;
-using DALROTIX.Finance;
 
 namespace DALROTIX.Quick
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using DALROTIX.QXML6;
-using DALROTIX.QXML6.QueryRequests;
-using DALROTIX.Quick.QBIdentifiers;
 
 namespace DALROTIX.Quick
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Windows.Forms;
-using DALROTIX.QXML6;
-using DALROTIX.Quick.QBIdentifiers;
-using DALROTIX.DALROTIXForm;
 
 
 namespace DALROTIX.Quick

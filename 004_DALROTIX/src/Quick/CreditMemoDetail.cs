@@ -1,7 +1,5 @@
 namespace DALROTIX.Quick
 {
-  using DALROTIXLibForm;
-  using DALROTIXLibMisc;
   using System;
   using System.Collections;
   using System.Xml;

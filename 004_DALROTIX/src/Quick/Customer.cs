@@ -2,9 +2,7 @@ using System;
 using DALROTIX;
 using DALROTIX.Quick;
 using System.Xml;
-using DALROTIXNetData.Form;
 using System.Collections;
-using DALROTIX.Forms;
 
 
 namespace DALROTIX.Quick

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using DALROTIX.QXML6;
 
 namespace DALROTIX.Quick
 {

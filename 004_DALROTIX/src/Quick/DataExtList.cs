@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DALROTIX.QXML6;
 
 namespace DALROTIX.Quick
 {

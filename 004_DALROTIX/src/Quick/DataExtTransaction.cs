@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Windows.Forms;
-using DALROTIX.QXML6;
 
 namespace DALROTIX.Quick
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml;
 using System.Windows.Forms;
-using QBXMLRP2Lib;
 
 namespace DALROTIX.Quick
 {

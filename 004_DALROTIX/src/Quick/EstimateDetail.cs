@@ -481,7 +481,7 @@ namespace DALROTIX.Quick
             string Value, out string message)
         {
             return updateFieldTransaction(theField,
-                DALROTIX.enObjectType.Estimate, OrderID, ID, Value, out message);
+                DALROTIX.Quick.enObjectType.Estimate, OrderID, ID, Value, out message);
         }
         #endregion field/id update
 

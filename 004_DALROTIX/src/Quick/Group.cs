@@ -2,9 +2,7 @@ using System;  // for Exception
 
 using System.Xml;
 using DALROTIX;
-using QuickBooks;
 using DevExpress.XtraGrid.Views.Grid;
-using CCRQB;
 
 namespace DALROTIX.Quick
 {

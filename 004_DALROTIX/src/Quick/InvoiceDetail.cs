@@ -1,9 +1,6 @@
 using System;
 using System.Collections;
 using System.Xml;
-using DALROTIXLibMisc;
-using DALROTIXLibForm;
-using DALROTIXLibQXML;
 using DevExpress.Xpo;
 
 namespace DALROTIX.Quick {

@@ -5,7 +5,6 @@ using System.Collections;
 using DALROTIX.Quick;
 using Interop.QBXMLRP2;
 using DevExpress.Xpo;
-using DALROTIX.Gui;
 
 namespace DALROTIX.Quick
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Xml;
-using DALROTIX.DALROTIXLicense;
 using DALROTIX.Quick;
 
 namespace DALROTIX.Quick

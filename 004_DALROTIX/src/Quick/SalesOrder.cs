@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Xml;
 using DevExpress.Xpo;
-using DALROTIXLib;
 
 using Interop.QBXMLRP2;
 namespace DALROTIX.Quick

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using DALROTIX.Quick.DataSets;
 using System.Xml;
 
 namespace DALROTIX.Quick {

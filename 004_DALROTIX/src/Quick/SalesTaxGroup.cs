@@ -1,7 +1,5 @@
 using System;
 using System.Xml;
-using DALROTIXLibMisc;
-using DALROTIXLibQXML;
 using DevExpress.Xpo;
 
 namespace DALROTIX.Quick {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using DALROTIXLibMisc;
 using System.Collections;
 
 namespace DALROTIX.Quick {

@@ -1,0 +1,10 @@
+namespace DALROTIX
+{
+    /// <summary>
+    /// Objects that name their class, e.g. for DALROTIXException.Class.
+    /// </summary>
+    public interface ICCRBaseObject
+    {
+        string ClassName();
+    }
+}
