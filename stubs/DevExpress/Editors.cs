@@ -117,6 +117,15 @@ namespace DevExpress.XtraEditors
             Appearance.ApplyTo(this);
             base.OnHandleCreated(e);
         }
+
+        // On Windows a form's Load runs inside its window procedure, so an exception thrown by a
+        // Load handler reaches Application.ThreadException and the form stays open; Mono calls
+        // Load directly. This keeps the Windows path.
+        protected override void OnLoad(EventArgs e)
+        {
+            try { base.OnLoad(e); }
+            catch (Exception ex) { Application.OnThreadException(ex); }
+        }
     }
 
     public static class XtraMessageBox
