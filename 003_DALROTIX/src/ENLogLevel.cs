@@ -6,9 +6,9 @@ namespace DALROTIX
     /// (the level at which info entries are written).
     /// </summary>
     /// <remarks>
-    /// Keep this order: where a value has two names, ToString picks one by the order of
-    /// declaration, and this order gives NONE, CRITICAL, ERROR and VERBOSE, the names that
-    /// loglevelTrans and the Logging menu know.
+    /// Where a value has two names, ToString returns one of them; with this order the runtime
+    /// gives NONE, CRITICAL, ERROR and VERBOSE, the names that loglevelTrans and the Logging menu
+    /// know (a test checks it).
     /// </remarks>
     public enum ENLogLevel
     {
