@@ -165,6 +165,12 @@ namespace Dalbelio.Tests
             TestEnv.Init();
             // The first start opens "the company open in the host", which the stand-in takes from this setting.
             Environment.SetEnvironmentVariable("DALBELIO_COMPANY_FILE", companyFile);
+            // One process runs many windows here: the command line and the MDI parent of the
+            // last window are left behind in static fields, so they start afresh.
+            ((IDictionary<string, string>)typeof(DALROTIX.Quick.Session).GetField("commandLineValues",
+                BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            DALROTIXFormControl.SetMDIForm(null);
+            DALROTIXFormControl.Enabled(true);
             string common = TestEnv.TempDir();
             using (Modal.Answer(f =>
             {
