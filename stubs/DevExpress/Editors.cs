@@ -154,6 +154,20 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
+        // Windows closes a modal form only after the Click handlers have run; Mono closes it as soon
+        // as the button sets the form's DialogResult, before them. This keeps the Windows order.
+        // A handler that sets the form's DialogResult itself keeps its value, as on Windows.
+        protected override void OnClick(EventArgs e)
+        {
+            DialogResult result = DialogResult;
+            Form form = FindForm();
+            DialogResult before = form == null ? DialogResult.None : form.DialogResult;
+            DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally { DialogResult = result; }
+            if (form != null && !form.IsDisposed && result != DialogResult.None && form.DialogResult == before) form.DialogResult = result;
+        }
+
         private System.Windows.Forms.ToolTip tips;
         private string toolTip;
         private SuperToolTip superTip;
