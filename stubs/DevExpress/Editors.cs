@@ -168,6 +168,16 @@ namespace DevExpress.XtraEditors
             if (form != null && !form.IsDisposed && result != DialogResult.None && form.DialogResult == before) form.DialogResult = result;
         }
 
+        // The caption is drawn across the whole button: Mono leaves it out where the forms,
+        // scaled down to its smaller default font, make a button too low for its own margins.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (ClientSize.Height < Font.Height + 10)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : System.Drawing.SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
+
         private System.Windows.Forms.ToolTip tips;
         private string toolTip;
         private SuperToolTip superTip;
