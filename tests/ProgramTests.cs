@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -8,6 +9,8 @@ using DALROTIX;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UserDesigner;
 using Xunit;
 using static Dalbelio.Tests.CompanyFile;
 
@@ -220,9 +223,72 @@ namespace Dalbelio.Tests
             Assert.Same(Get<ItemRep>("dsItemRep"), items);
             Assert.Equal(2, ((ItemRep)items).ItemData.Count);
 
+            DataTable previewed = null;     // Preview on the standard layout shows the listed items
+            using (Modal.Answer(f =>
+            {
+                if (f is DALROTIXReportEdit) RunReport((DALROTIXReportEdit)f, "(Standard)", enReportPrint.PrintPreview, true);
+                else if (f.Name == "PrintPreview") { previewed = (DataTable)f.Controls.OfType<DataGridView>().Single().DataSource; f.Close(); }
+                else { unexpected.Add(f.GetType().Name); f.Close(); }
+            }))
+                itemPrint();
+            Assert.Same(Get<ItemRep>("dsItemRep").ItemData, previewed);
+
             Assert.Empty(Assert.IsType<ItemRep>(ReportData(() => Get<BarItem>("mnuFormsItems").PerformClick())).ItemData.Rows);
             Assert.Empty(Assert.IsType<Instructions>(ReportData(() => Get<BarItem>("mnuFormsInstructions").PerformClick())).SetData.Rows);
             Assert.Empty(unexpected);
+        }
+
+        /// <summary>Picks a layout and an action in the report editor and clicks Run (then Close when close).</summary>
+        static void RunReport(DALROTIXReportEdit edit, string layout, enReportPrint action, bool close = false) => edit.BeginInvoke((Action)(() =>
+        {
+            ((ComboBoxEdit)ProgramRun.Field(edit, "comboLayout")).EditValue = layout;
+            ((RadioGroup)ProgramRun.Field(edit, "rgAction")).EditValue = action;
+            ((SimpleButton)ProgramRun.Field(edit, "btnRun")).PerformClick();
+            if (close) edit.Close();
+        }));
+
+        [Fact]
+        public void FormsMenu_DesignSavesAsANamedLayoutThenSavesItBack()
+        {
+            Start(Items);
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string file = Path.Combine(Get<DalbelioParm>("companyParm").BaseDirectory, DalbelioParm.InstructionPrefix + name + ".repx");
+            XtraMessageBox.Responder = (text, caption) => { unexpected.Add(text); return DialogResult.OK; };
+            string[] offered = null;
+            // The Forms > Orders editor in Design on the layout; inDesigner acts in the designer, then it closes.
+            Action<string, Action<XRDesignPanel>> design = (layout, inDesigner) =>
+            {
+                using (Modal.Answer(f =>
+                {
+                    if (f is DALROTIXReportEdit)
+                    {
+                        offered = ((ComboBoxEdit)ProgramRun.Field(f, "comboLayout")).Properties.Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                        RunReport((DALROTIXReportEdit)f, layout, enReportPrint.Design);
+                    }
+                    else if (f is XRDesignFormEx)
+                        f.BeginInvoke((Action)(() => { inDesigner(((XRDesignFormEx)f).DesignPanel); f.Close(); }));
+                    else if (f is AskQuestion)
+                        f.BeginInvoke((Action)(() => { ((AskQuestion)f).Answer = name; ((Button)ProgramRun.Field(f, "btnOK")).PerformClick(); }));
+                    else { unexpected.Add(f.GetType().Name); f.Close(); }
+                }))
+                    Get<BarItem>("mnuFormsInstructions").PerformClick();
+            };
+            try
+            {
+                design("(Standard)", panel => panel.ExecCommand(ReportCommand.SaveFileAs));
+                Assert.True(File.Exists(file));
+                Assert.DoesNotContain(name, offered);
+
+                design(name, panel =>
+                {
+                    panel.Report.Parameters.Add(new Parameter { Name = "Shop", Value = "North" });
+                    panel.ExecCommand(ReportCommand.SaveFile);     // a saved layout: written back, no name asked
+                });
+                Assert.Contains(name, offered);
+                Assert.Equal("North", (string)XElement.Load(file).Elements("Parameter").Single(p => (string)p.Attribute("Name") == "Shop").Attribute("Value"));
+                Assert.Empty(unexpected);
+            }
+            finally { File.Delete(file); }
         }
 
         [Fact]
