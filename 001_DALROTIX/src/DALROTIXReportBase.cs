@@ -107,11 +107,6 @@ namespace DALROTIX
       set { dataSource = value; }
     }
 
-    public Dictionary<string, string> Parameters
-    {
-      get { return repParameters; }
-    }
-
     public bool SuppressMarginWarning
     {
       get { return suppressMarginWarning; }

@@ -120,12 +120,6 @@ namespace DALROTIX
                 set { this["Option005"] = value; }
             }
 
-            public bool IsOption001Null() { return IsNull("Option001"); }
-            public bool IsOption002Null() { return IsNull("Option002"); }
-            public bool IsOption003Null() { return IsNull("Option003"); }
-            public bool IsOption004Null() { return IsNull("Option004"); }
-            public bool IsOption005Null() { return IsNull("Option005"); }
-
             /// <summary>
             /// As in generated typed rows, reading a column that holds DBNull throws.
             /// </summary>

@@ -66,14 +66,7 @@ namespace DALROTIX {
             public global::System.Data.DataColumn FirstMonthFiscalYearColumn { get { return this.columnFirstMonthFiscalYear; } }
             public global::System.Data.DataColumn FirstMonthIncomeTaxYearColumn { get { return this.columnFirstMonthIncomeTaxYear; } }
 
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public CompanyDataRow this[int index] { get { return ((CompanyDataRow)(this.Rows[index])); } }
-
             public CompanyDataRow NewCompanyDataRow() { return ((CompanyDataRow)(this.NewRow())); }
-
-            public void AddCompanyDataRow(CompanyDataRow row) { this.Rows.Add(row); }
 
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
 
@@ -174,25 +167,15 @@ namespace DALROTIX {
             }
 
             public bool IsOpenCompanyNameNull() { return this.IsNull(this.tableCompanyData.OpenCompanyNameColumn); }
-            public void SetOpenCompanyNameNull() { this[this.tableCompanyData.OpenCompanyNameColumn] = global::System.Convert.DBNull; }
             public bool IsAddressNull() { return this.IsNull(this.tableCompanyData.AddressColumn); }
-            public void SetAddressNull() { this[this.tableCompanyData.AddressColumn] = global::System.Convert.DBNull; }
             public bool IsLegalAddressNull() { return this.IsNull(this.tableCompanyData.LegalAddressColumn); }
-            public void SetLegalAddressNull() { this[this.tableCompanyData.LegalAddressColumn] = global::System.Convert.DBNull; }
             public bool IsShipAddressNull() { return this.IsNull(this.tableCompanyData.ShipAddressColumn); }
-            public void SetShipAddressNull() { this[this.tableCompanyData.ShipAddressColumn] = global::System.Convert.DBNull; }
             public bool IsPhoneNull() { return this.IsNull(this.tableCompanyData.PhoneColumn); }
-            public void SetPhoneNull() { this[this.tableCompanyData.PhoneColumn] = global::System.Convert.DBNull; }
             public bool IsFaxNull() { return this.IsNull(this.tableCompanyData.FaxColumn); }
-            public void SetFaxNull() { this[this.tableCompanyData.FaxColumn] = global::System.Convert.DBNull; }
             public bool IsEmailNull() { return this.IsNull(this.tableCompanyData.EmailColumn); }
-            public void SetEmailNull() { this[this.tableCompanyData.EmailColumn] = global::System.Convert.DBNull; }
             public bool IsWebSiteNull() { return this.IsNull(this.tableCompanyData.WebSiteColumn); }
-            public void SetWebSiteNull() { this[this.tableCompanyData.WebSiteColumn] = global::System.Convert.DBNull; }
             public bool IsFirstMonthFiscalYearNull() { return this.IsNull(this.tableCompanyData.FirstMonthFiscalYearColumn); }
-            public void SetFirstMonthFiscalYearNull() { this[this.tableCompanyData.FirstMonthFiscalYearColumn] = global::System.Convert.DBNull; }
             public bool IsFirstMonthIncomeTaxYearNull() { return this.IsNull(this.tableCompanyData.FirstMonthIncomeTaxYearColumn); }
-            public void SetFirstMonthIncomeTaxYearNull() { this[this.tableCompanyData.FirstMonthIncomeTaxYearColumn] = global::System.Convert.DBNull; }
         }
     }
 }

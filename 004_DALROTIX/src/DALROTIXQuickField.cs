@@ -58,11 +58,6 @@ namespace DALROTIX {
             public global::System.Data.DataColumn TypeColumn { get { return this.columnType; } }
             public global::System.Data.DataColumn ObjectTypeColumn { get { return this.columnObjectType; } }
 
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public FieldDataRow this[int index] { get { return ((FieldDataRow)(this.Rows[index])); } }
-
             public FieldDataRow NewFieldDataRow() { return ((FieldDataRow)(this.NewRow())); }
 
             public void AddFieldDataRow(FieldDataRow row) { this.Rows.Add(row); }
@@ -130,13 +125,9 @@ namespace DALROTIX {
             }
 
             public bool IsNameNull() { return this.IsNull(this.tableFieldData.NameColumn); }
-            public void SetNameNull() { this[this.tableFieldData.NameColumn] = global::System.Convert.DBNull; }
             public bool IsOwnerNull() { return this.IsNull(this.tableFieldData.OwnerColumn); }
-            public void SetOwnerNull() { this[this.tableFieldData.OwnerColumn] = global::System.Convert.DBNull; }
             public bool IsTypeNull() { return this.IsNull(this.tableFieldData.TypeColumn); }
-            public void SetTypeNull() { this[this.tableFieldData.TypeColumn] = global::System.Convert.DBNull; }
             public bool IsObjectTypeNull() { return this.IsNull(this.tableFieldData.ObjectTypeColumn); }
-            public void SetObjectTypeNull() { this[this.tableFieldData.ObjectTypeColumn] = global::System.Convert.DBNull; }
         }
     }
 }

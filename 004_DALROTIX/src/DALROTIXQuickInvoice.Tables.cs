@@ -212,16 +212,7 @@ namespace DALROTIX {
             public global::System.Data.DataColumn OrderOptionNum006Column { get { return this.columnOrderOptionNum006; } }
             public global::System.Data.DataColumn OrderOptionNum007Column { get { return this.columnOrderOptionNum007; } }
 
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public InvoiceDataRow this[int index] { get { return ((InvoiceDataRow)(this.Rows[index])); } }
-
             public InvoiceDataRow NewInvoiceDataRow() { return ((InvoiceDataRow)(this.NewRow())); }
-
-            public void AddInvoiceDataRow(InvoiceDataRow row) { this.Rows.Add(row); }
-
-            public InvoiceDataRow FindByOrderID(string OrderID) { return ((InvoiceDataRow)(this.Rows.Find(new object[] { OrderID }))); }
 
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
 
@@ -512,8 +503,6 @@ namespace DALROTIX {
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
-
-            public CustDataRow this[int index] { get { return ((CustDataRow)(this.Rows[index])); } }
 
             public CustDataRow NewCustDataRow() { return ((CustDataRow)(this.NewRow())); }
 
@@ -882,134 +871,54 @@ namespace DALROTIX {
                 }
                 set { this[this.tableInvoiceData.CanTax2TotalColumn] = value; }
             }
-
-            public DetailDataRow[] GetDetailDataRows() {
-                return ((DetailDataRow[])(base.GetChildRows(this.Table.ChildRelations["InvoiceData_DetailData"])));
-            }
-
-            public void SetSuggestedDiscountAmountNull() { this[this.tableInvoiceData.SuggestedDiscountAmountColumn] = global::System.Convert.DBNull; }
             public bool IsCustomerFullNameNull() { return this.IsNull(this.tableInvoiceData.CustomerFullNameColumn); }
-            public void SetCustomerFullNameNull() { this[this.tableInvoiceData.CustomerFullNameColumn] = global::System.Convert.DBNull; }
             public bool IsOrderTypeNull() { return this.IsNull(this.tableInvoiceData.OrderTypeColumn); }
-            public void SetOrderTypeNull() { this[this.tableInvoiceData.OrderTypeColumn] = global::System.Convert.DBNull; }
-            public bool IsIndexNull() { return this.IsNull(this.tableInvoiceData.IndexColumn); }
-            public void SetIndexNull() { this[this.tableInvoiceData.IndexColumn] = global::System.Convert.DBNull; }
-            public bool IsCanTax1TotalNull() { return this.IsNull(this.tableInvoiceData.CanTax1TotalColumn); }
-            public void SetCanTax1TotalNull() { this[this.tableInvoiceData.CanTax1TotalColumn] = global::System.Convert.DBNull; }
-            public bool IsCanTax2TotalNull() { return this.IsNull(this.tableInvoiceData.CanTax2TotalColumn); }
-            public void SetCanTax2TotalNull() { this[this.tableInvoiceData.CanTax2TotalColumn] = global::System.Convert.DBNull; }
-            public bool IsCanExchangeRateNull() { return this.IsNull(this.tableInvoiceData.CanExchangeRateColumn); }
-            public void SetCanExchangeRateNull() { this[this.tableInvoiceData.CanExchangeRateColumn] = global::System.Convert.DBNull; }
             public bool IsClassNull() { return this.IsNull(this.tableInvoiceData.ClassColumn); }
-            public void SetClassNull() { this[this.tableInvoiceData.ClassColumn] = global::System.Convert.DBNull; }
             public bool IsARAccountNull() { return this.IsNull(this.tableInvoiceData.ARAccountColumn); }
-            public void SetARAccountNull() { this[this.tableInvoiceData.ARAccountColumn] = global::System.Convert.DBNull; }
             public bool IsTemplateNull() { return this.IsNull(this.tableInvoiceData.TemplateColumn); }
-            public void SetTemplateNull() { this[this.tableInvoiceData.TemplateColumn] = global::System.Convert.DBNull; }
             public bool IsTermsNull() { return this.IsNull(this.tableInvoiceData.TermsColumn); }
-            public void SetTermsNull() { this[this.tableInvoiceData.TermsColumn] = global::System.Convert.DBNull; }
             public bool IsSalesRepNull() { return this.IsNull(this.tableInvoiceData.SalesRepColumn); }
-            public void SetSalesRepNull() { this[this.tableInvoiceData.SalesRepColumn] = global::System.Convert.DBNull; }
             public bool IsShipMethodNull() { return this.IsNull(this.tableInvoiceData.ShipMethodColumn); }
-            public void SetShipMethodNull() { this[this.tableInvoiceData.ShipMethodColumn] = global::System.Convert.DBNull; }
             public bool IsItemSalesTaxNull() { return this.IsNull(this.tableInvoiceData.ItemSalesTaxColumn); }
-            public void SetItemSalesTaxNull() { this[this.tableInvoiceData.ItemSalesTaxColumn] = global::System.Convert.DBNull; }
             public bool IsCustomerMsgNull() { return this.IsNull(this.tableInvoiceData.CustomerMsgColumn); }
-            public void SetCustomerMsgNull() { this[this.tableInvoiceData.CustomerMsgColumn] = global::System.Convert.DBNull; }
             public bool IsCustomerTaxCodeNull() { return this.IsNull(this.tableInvoiceData.CustomerTaxCodeColumn); }
-            public void SetCustomerTaxCodeNull() { this[this.tableInvoiceData.CustomerTaxCodeColumn] = global::System.Convert.DBNull; }
             public bool IsCustomerSalesTaxCodeNull() { return this.IsNull(this.tableInvoiceData.CustomerSalesTaxCodeColumn); }
-            public void SetCustomerSalesTaxCodeNull() { this[this.tableInvoiceData.CustomerSalesTaxCodeColumn] = global::System.Convert.DBNull; }
             public bool IsPONumberNull() { return this.IsNull(this.tableInvoiceData.PONumberColumn); }
-            public void SetPONumberNull() { this[this.tableInvoiceData.PONumberColumn] = global::System.Convert.DBNull; }
             public bool IsFOBNull() { return this.IsNull(this.tableInvoiceData.FOBColumn); }
-            public void SetFOBNull() { this[this.tableInvoiceData.FOBColumn] = global::System.Convert.DBNull; }
             public bool IsMemoNull() { return this.IsNull(this.tableInvoiceData.MemoColumn); }
-            public void SetMemoNull() { this[this.tableInvoiceData.MemoColumn] = global::System.Convert.DBNull; }
             public bool IsBillAddress0Null() { return this.IsNull(this.tableInvoiceData.BillAddress0Column); }
-            public void SetBillAddress0Null() { this[this.tableInvoiceData.BillAddress0Column] = global::System.Convert.DBNull; }
             public bool IsBillAddress1Null() { return this.IsNull(this.tableInvoiceData.BillAddress1Column); }
-            public void SetBillAddress1Null() { this[this.tableInvoiceData.BillAddress1Column] = global::System.Convert.DBNull; }
             public bool IsBillAddress2Null() { return this.IsNull(this.tableInvoiceData.BillAddress2Column); }
-            public void SetBillAddress2Null() { this[this.tableInvoiceData.BillAddress2Column] = global::System.Convert.DBNull; }
             public bool IsBillAddress3Null() { return this.IsNull(this.tableInvoiceData.BillAddress3Column); }
-            public void SetBillAddress3Null() { this[this.tableInvoiceData.BillAddress3Column] = global::System.Convert.DBNull; }
             public bool IsBillAddress4Null() { return this.IsNull(this.tableInvoiceData.BillAddress4Column); }
-            public void SetBillAddress4Null() { this[this.tableInvoiceData.BillAddress4Column] = global::System.Convert.DBNull; }
             public bool IsBillAddress5Null() { return this.IsNull(this.tableInvoiceData.BillAddress5Column); }
-            public void SetBillAddress5Null() { this[this.tableInvoiceData.BillAddress5Column] = global::System.Convert.DBNull; }
             public bool IsBillCityNull() { return this.IsNull(this.tableInvoiceData.BillCityColumn); }
-            public void SetBillCityNull() { this[this.tableInvoiceData.BillCityColumn] = global::System.Convert.DBNull; }
             public bool IsBillStateNull() { return this.IsNull(this.tableInvoiceData.BillStateColumn); }
-            public void SetBillStateNull() { this[this.tableInvoiceData.BillStateColumn] = global::System.Convert.DBNull; }
             public bool IsBillPostalCodeNull() { return this.IsNull(this.tableInvoiceData.BillPostalCodeColumn); }
-            public void SetBillPostalCodeNull() { this[this.tableInvoiceData.BillPostalCodeColumn] = global::System.Convert.DBNull; }
             public bool IsBillCountryNull() { return this.IsNull(this.tableInvoiceData.BillCountryColumn); }
-            public void SetBillCountryNull() { this[this.tableInvoiceData.BillCountryColumn] = global::System.Convert.DBNull; }
             public bool IsBillAddressBlockNull() { return this.IsNull(this.tableInvoiceData.BillAddressBlockColumn); }
-            public void SetBillAddressBlockNull() { this[this.tableInvoiceData.BillAddressBlockColumn] = global::System.Convert.DBNull; }
             public bool IsShipAddress0Null() { return this.IsNull(this.tableInvoiceData.ShipAddress0Column); }
-            public void SetShipAddress0Null() { this[this.tableInvoiceData.ShipAddress0Column] = global::System.Convert.DBNull; }
             public bool IsShipAddress1Null() { return this.IsNull(this.tableInvoiceData.ShipAddress1Column); }
-            public void SetShipAddress1Null() { this[this.tableInvoiceData.ShipAddress1Column] = global::System.Convert.DBNull; }
             public bool IsShipAddress2Null() { return this.IsNull(this.tableInvoiceData.ShipAddress2Column); }
-            public void SetShipAddress2Null() { this[this.tableInvoiceData.ShipAddress2Column] = global::System.Convert.DBNull; }
             public bool IsShipAddress3Null() { return this.IsNull(this.tableInvoiceData.ShipAddress3Column); }
-            public void SetShipAddress3Null() { this[this.tableInvoiceData.ShipAddress3Column] = global::System.Convert.DBNull; }
             public bool IsShipAddress4Null() { return this.IsNull(this.tableInvoiceData.ShipAddress4Column); }
-            public void SetShipAddress4Null() { this[this.tableInvoiceData.ShipAddress4Column] = global::System.Convert.DBNull; }
             public bool IsShipAddress5Null() { return this.IsNull(this.tableInvoiceData.ShipAddress5Column); }
-            public void SetShipAddress5Null() { this[this.tableInvoiceData.ShipAddress5Column] = global::System.Convert.DBNull; }
             public bool IsShipCityNull() { return this.IsNull(this.tableInvoiceData.ShipCityColumn); }
-            public void SetShipCityNull() { this[this.tableInvoiceData.ShipCityColumn] = global::System.Convert.DBNull; }
             public bool IsShipStateNull() { return this.IsNull(this.tableInvoiceData.ShipStateColumn); }
-            public void SetShipStateNull() { this[this.tableInvoiceData.ShipStateColumn] = global::System.Convert.DBNull; }
             public bool IsShipPostalCodeNull() { return this.IsNull(this.tableInvoiceData.ShipPostalCodeColumn); }
-            public void SetShipPostalCodeNull() { this[this.tableInvoiceData.ShipPostalCodeColumn] = global::System.Convert.DBNull; }
             public bool IsShipCountryNull() { return this.IsNull(this.tableInvoiceData.ShipCountryColumn); }
-            public void SetShipCountryNull() { this[this.tableInvoiceData.ShipCountryColumn] = global::System.Convert.DBNull; }
             public bool IsShipAddressBlockNull() { return this.IsNull(this.tableInvoiceData.ShipAddressBlockColumn); }
-            public void SetShipAddressBlockNull() { this[this.tableInvoiceData.ShipAddressBlockColumn] = global::System.Convert.DBNull; }
             public bool IsOtherNull() { return this.IsNull(this.tableInvoiceData.OtherColumn); }
-            public void SetOtherNull() { this[this.tableInvoiceData.OtherColumn] = global::System.Convert.DBNull; }
             public bool IsOrderMessageNull() { return this.IsNull(this.tableInvoiceData.OrderMessageColumn); }
-            public void SetOrderMessageNull() { this[this.tableInvoiceData.OrderMessageColumn] = global::System.Convert.DBNull; }
             public bool IsOrderParameterNull() { return this.IsNull(this.tableInvoiceData.OrderParameterColumn); }
-            public void SetOrderParameterNull() { this[this.tableInvoiceData.OrderParameterColumn] = global::System.Convert.DBNull; }
             public bool IsLinkedOrderNull() { return this.IsNull(this.tableInvoiceData.LinkedOrderColumn); }
-            public void SetLinkedOrderNull() { this[this.tableInvoiceData.LinkedOrderColumn] = global::System.Convert.DBNull; }
-            public bool IsImageNull() { return this.IsNull(this.tableInvoiceData.ImageColumn); }
-            public void SetImageNull() { this[this.tableInvoiceData.ImageColumn] = global::System.Convert.DBNull; }
-            public bool IsFreightNull() { return this.IsNull(this.tableInvoiceData.FreightColumn); }
-            public void SetFreightNull() { this[this.tableInvoiceData.FreightColumn] = global::System.Convert.DBNull; }
             public bool IsOrderOption001Null() { return this.IsNull(this.tableInvoiceData.OrderOption001Column); }
-            public void SetOrderOption001Null() { this[this.tableInvoiceData.OrderOption001Column] = global::System.Convert.DBNull; }
             public bool IsOrderOption002Null() { return this.IsNull(this.tableInvoiceData.OrderOption002Column); }
-            public void SetOrderOption002Null() { this[this.tableInvoiceData.OrderOption002Column] = global::System.Convert.DBNull; }
             public bool IsOrderOption003Null() { return this.IsNull(this.tableInvoiceData.OrderOption003Column); }
-            public void SetOrderOption003Null() { this[this.tableInvoiceData.OrderOption003Column] = global::System.Convert.DBNull; }
             public bool IsOrderOption004Null() { return this.IsNull(this.tableInvoiceData.OrderOption004Column); }
-            public void SetOrderOption004Null() { this[this.tableInvoiceData.OrderOption004Column] = global::System.Convert.DBNull; }
             public bool IsOrderOption005Null() { return this.IsNull(this.tableInvoiceData.OrderOption005Column); }
-            public void SetOrderOption005Null() { this[this.tableInvoiceData.OrderOption005Column] = global::System.Convert.DBNull; }
             public bool IsOrderOption006Null() { return this.IsNull(this.tableInvoiceData.OrderOption006Column); }
-            public void SetOrderOption006Null() { this[this.tableInvoiceData.OrderOption006Column] = global::System.Convert.DBNull; }
             public bool IsOrderOption007Null() { return this.IsNull(this.tableInvoiceData.OrderOption007Column); }
-            public void SetOrderOption007Null() { this[this.tableInvoiceData.OrderOption007Column] = global::System.Convert.DBNull; }
-            public bool IsOrderOptionNum001Null() { return this.IsNull(this.tableInvoiceData.OrderOptionNum001Column); }
-            public void SetOrderOptionNum001Null() { this[this.tableInvoiceData.OrderOptionNum001Column] = global::System.Convert.DBNull; }
-            public bool IsOrderOptionNum002Null() { return this.IsNull(this.tableInvoiceData.OrderOptionNum002Column); }
-            public void SetOrderOptionNum002Null() { this[this.tableInvoiceData.OrderOptionNum002Column] = global::System.Convert.DBNull; }
-            public bool IsOrderOptionNum003Null() { return this.IsNull(this.tableInvoiceData.OrderOptionNum003Column); }
-            public void SetOrderOptionNum003Null() { this[this.tableInvoiceData.OrderOptionNum003Column] = global::System.Convert.DBNull; }
-            public bool IsOrderOptionNum004Null() { return this.IsNull(this.tableInvoiceData.OrderOptionNum004Column); }
-            public void SetOrderOptionNum004Null() { this[this.tableInvoiceData.OrderOptionNum004Column] = global::System.Convert.DBNull; }
-            public bool IsOrderOptionNum005Null() { return this.IsNull(this.tableInvoiceData.OrderOptionNum005Column); }
-            public void SetOrderOptionNum005Null() { this[this.tableInvoiceData.OrderOptionNum005Column] = global::System.Convert.DBNull; }
-            public bool IsOrderOptionNum006Null() { return this.IsNull(this.tableInvoiceData.OrderOptionNum006Column); }
-            public void SetOrderOptionNum006Null() { this[this.tableInvoiceData.OrderOptionNum006Column] = global::System.Convert.DBNull; }
-            public bool IsOrderOptionNum007Null() { return this.IsNull(this.tableInvoiceData.OrderOptionNum007Column); }
-            public void SetOrderOptionNum007Null() { this[this.tableInvoiceData.OrderOptionNum007Column] = global::System.Convert.DBNull; }
         }
 
         public partial class CustDataRow : global::System.Data.DataRow {
@@ -1124,12 +1033,7 @@ namespace DALROTIX {
                 set { this[this.tableCustData.TotalBalanceColumn] = value; }
             }
 
-            public InvoiceDataRow[] GetInvoiceDataRows() {
-                return ((InvoiceDataRow[])(base.GetChildRows(this.Table.ChildRelations["CustData_InvoiceData"])));
-            }
-
             public bool IsCustomerNameNull() { return this.IsNull(this.tableCustData.CustomerNameColumn); }
-            public void SetCustomerNameNull() { this[this.tableCustData.CustomerNameColumn] = global::System.Convert.DBNull; }
         }
 
         /// <summary>One order line.</summary>
@@ -1240,26 +1144,6 @@ namespace DALROTIX {
                 get { return this.IsOther2Null() ? string.Empty : ((string)(this[this.tableDetailData.Other2Column])); }
                 set { this[this.tableDetailData.Other2Column] = value; }
             }
-            public string DetailOption001 {
-                get { return this.IsDetailOption001Null() ? string.Empty : ((string)(this[this.tableDetailData.DetailOption001Column])); }
-                set { this[this.tableDetailData.DetailOption001Column] = value; }
-            }
-            public string DetailOption002 {
-                get { return this.IsDetailOption002Null() ? string.Empty : ((string)(this[this.tableDetailData.DetailOption002Column])); }
-                set { this[this.tableDetailData.DetailOption002Column] = value; }
-            }
-            public string DetailOption003 {
-                get { return this.IsDetailOption003Null() ? string.Empty : ((string)(this[this.tableDetailData.DetailOption003Column])); }
-                set { this[this.tableDetailData.DetailOption003Column] = value; }
-            }
-            public string DetailOption004 {
-                get { return this.IsDetailOption004Null() ? string.Empty : ((string)(this[this.tableDetailData.DetailOption004Column])); }
-                set { this[this.tableDetailData.DetailOption004Column] = value; }
-            }
-            public string DetailOption005 {
-                get { return this.IsDetailOption005Null() ? string.Empty : ((string)(this[this.tableDetailData.DetailOption005Column])); }
-                set { this[this.tableDetailData.DetailOption005Column] = value; }
-            }
             public double UnitOfMeasureConversion {
                 get {
                     try { return ((double)(this[this.tableDetailData.UnitOfMeasureConversionColumn])); }
@@ -1302,48 +1186,6 @@ namespace DALROTIX {
                 }
                 set { this[this.tableDetailData.ServiceDateColumn] = value; }
             }
-            public global::System.DateTime StateDate {
-                get {
-                    try { return ((global::System.DateTime)(this[this.tableDetailData.StateDateColumn])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'StateDate\' in table \'DetailData\' is DBNull.", e); }
-                }
-                set { this[this.tableDetailData.StateDateColumn] = value; }
-            }
-            public double DetailOptionNum001 {
-                get {
-                    try { return ((double)(this[this.tableDetailData.DetailOptionNum001Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'DetailOptionNum001\' in table \'DetailData\' is DBNull.", e); }
-                }
-                set { this[this.tableDetailData.DetailOptionNum001Column] = value; }
-            }
-            public double DetailOptionNum002 {
-                get {
-                    try { return ((double)(this[this.tableDetailData.DetailOptionNum002Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'DetailOptionNum002\' in table \'DetailData\' is DBNull.", e); }
-                }
-                set { this[this.tableDetailData.DetailOptionNum002Column] = value; }
-            }
-            public double DetailOptionNum003 {
-                get {
-                    try { return ((double)(this[this.tableDetailData.DetailOptionNum003Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'DetailOptionNum003\' in table \'DetailData\' is DBNull.", e); }
-                }
-                set { this[this.tableDetailData.DetailOptionNum003Column] = value; }
-            }
-            public double DetailOptionNum004 {
-                get {
-                    try { return ((double)(this[this.tableDetailData.DetailOptionNum004Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'DetailOptionNum004\' in table \'DetailData\' is DBNull.", e); }
-                }
-                set { this[this.tableDetailData.DetailOptionNum004Column] = value; }
-            }
-            public double DetailOptionNum005 {
-                get {
-                    try { return ((double)(this[this.tableDetailData.DetailOptionNum005Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'DetailOptionNum005\' in table \'DetailData\' is DBNull.", e); }
-                }
-                set { this[this.tableDetailData.DetailOptionNum005Column] = value; }
-            }
             public double Freight {
                 get {
                     try { return ((double)(this[this.tableDetailData.FreightColumn])); }
@@ -1352,87 +1194,23 @@ namespace DALROTIX {
                 set { this[this.tableDetailData.FreightColumn] = value; }
             }
 
-            public InvoiceDataRow InvoiceDataRow {
-                get { return ((InvoiceDataRow)(this.GetParentRow(this.Table.ParentRelations["InvoiceData_DetailData"]))); }
-                set { this.SetParentRow(value, this.Table.ParentRelations["InvoiceData_DetailData"]); }
-            }
-
             public bool IsTxnIDNull() { return this.IsNull(this.tableDetailData.TxnIDColumn); }
-            public void SetTxnIDNull() { this[this.tableDetailData.TxnIDColumn] = global::System.Convert.DBNull; }
             public bool IsItemRefNull() { return this.IsNull(this.tableDetailData.ItemRefColumn); }
-            public void SetItemRefNull() { this[this.tableDetailData.ItemRefColumn] = global::System.Convert.DBNull; }
             public bool IsItemRefParentNull() { return this.IsNull(this.tableDetailData.ItemRefParentColumn); }
-            public void SetItemRefParentNull() { this[this.tableDetailData.ItemRefParentColumn] = global::System.Convert.DBNull; }
             public bool IsItemRefSubitemNull() { return this.IsNull(this.tableDetailData.ItemRefSubitemColumn); }
-            public void SetItemRefSubitemNull() { this[this.tableDetailData.ItemRefSubitemColumn] = global::System.Convert.DBNull; }
             public bool IsDescriptionNull() { return this.IsNull(this.tableDetailData.DescriptionColumn); }
-            public void SetDescriptionNull() { this[this.tableDetailData.DescriptionColumn] = global::System.Convert.DBNull; }
-            public bool IsQuantityNull() { return this.IsNull(this.tableDetailData.QuantityColumn); }
-            public void SetQuantityNull() { this[this.tableDetailData.QuantityColumn] = global::System.Convert.DBNull; }
-            public bool IsInvoiceBackorderQtyNull() { return this.IsNull(this.tableDetailData.InvoiceBackorderQtyColumn); }
-            public void SetInvoiceBackorderQtyNull() { this[this.tableDetailData.InvoiceBackorderQtyColumn] = global::System.Convert.DBNull; }
-            public bool IsQtyToPickNull() { return this.IsNull(this.tableDetailData.QtyToPickColumn); }
-            public void SetQtyToPickNull() { this[this.tableDetailData.QtyToPickColumn] = global::System.Convert.DBNull; }
-            public bool IsQtyInvoicedNull() { return this.IsNull(this.tableDetailData.QtyInvoicedColumn); }
-            public void SetQtyInvoicedNull() { this[this.tableDetailData.QtyInvoicedColumn] = global::System.Convert.DBNull; }
-            public bool IsRateNull() { return this.IsNull(this.tableDetailData.RateColumn); }
-            public void SetRateNull() { this[this.tableDetailData.RateColumn] = global::System.Convert.DBNull; }
-            public bool IsRatePercentNull() { return this.IsNull(this.tableDetailData.RatePercentColumn); }
-            public void SetRatePercentNull() { this[this.tableDetailData.RatePercentColumn] = global::System.Convert.DBNull; }
             public bool IsClassNull() { return this.IsNull(this.tableDetailData.ClassColumn); }
-            public void SetClassNull() { this[this.tableDetailData.ClassColumn] = global::System.Convert.DBNull; }
-            public bool IsAmountNull() { return this.IsNull(this.tableDetailData.AmountColumn); }
-            public void SetAmountNull() { this[this.tableDetailData.AmountColumn] = global::System.Convert.DBNull; }
             public bool IsSalesTaxCodeNull() { return this.IsNull(this.tableDetailData.SalesTaxCodeColumn); }
-            public void SetSalesTaxCodeNull() { this[this.tableDetailData.SalesTaxCodeColumn] = global::System.Convert.DBNull; }
             public bool IsItemTypeNull() { return this.IsNull(this.tableDetailData.ItemTypeColumn); }
-            public void SetItemTypeNull() { this[this.tableDetailData.ItemTypeColumn] = global::System.Convert.DBNull; }
             public bool IsOther1Null() { return this.IsNull(this.tableDetailData.Other1Column); }
-            public void SetOther1Null() { this[this.tableDetailData.Other1Column] = global::System.Convert.DBNull; }
             public bool IsOther2Null() { return this.IsNull(this.tableDetailData.Other2Column); }
-            public void SetOther2Null() { this[this.tableDetailData.Other2Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOption001Null() { return this.IsNull(this.tableDetailData.DetailOption001Column); }
-            public void SetDetailOption001Null() { this[this.tableDetailData.DetailOption001Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOption002Null() { return this.IsNull(this.tableDetailData.DetailOption002Column); }
-            public void SetDetailOption002Null() { this[this.tableDetailData.DetailOption002Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOption003Null() { return this.IsNull(this.tableDetailData.DetailOption003Column); }
-            public void SetDetailOption003Null() { this[this.tableDetailData.DetailOption003Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOption004Null() { return this.IsNull(this.tableDetailData.DetailOption004Column); }
-            public void SetDetailOption004Null() { this[this.tableDetailData.DetailOption004Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOption005Null() { return this.IsNull(this.tableDetailData.DetailOption005Column); }
-            public void SetDetailOption005Null() { this[this.tableDetailData.DetailOption005Column] = global::System.Convert.DBNull; }
-            public bool IsUnitOfMeasureConversionNull() { return this.IsNull(this.tableDetailData.UnitOfMeasureConversionColumn); }
-            public void SetUnitOfMeasureConversionNull() { this[this.tableDetailData.UnitOfMeasureConversionColumn] = global::System.Convert.DBNull; }
             public bool IsUnitOfMeasureNull() { return this.IsNull(this.tableDetailData.UnitOfMeasureColumn); }
-            public void SetUnitOfMeasureNull() { this[this.tableDetailData.UnitOfMeasureColumn] = global::System.Convert.DBNull; }
             public bool IsTextRateNull() { return this.IsNull(this.tableDetailData.TextRateColumn); }
-            public void SetTextRateNull() { this[this.tableDetailData.TextRateColumn] = global::System.Convert.DBNull; }
             public bool IsTaxFlagNull() { return this.IsNull(this.tableDetailData.TaxFlagColumn); }
-            public void SetTaxFlagNull() { this[this.tableDetailData.TaxFlagColumn] = global::System.Convert.DBNull; }
             public bool IsTextAmountNull() { return this.IsNull(this.tableDetailData.TextAmountColumn); }
-            public void SetTextAmountNull() { this[this.tableDetailData.TextAmountColumn] = global::System.Convert.DBNull; }
             public bool IsUOMSetNull() { return this.IsNull(this.tableDetailData.UOMSetColumn); }
-            public void SetUOMSetNull() { this[this.tableDetailData.UOMSetColumn] = global::System.Convert.DBNull; }
             public bool IsImageNull() { return this.IsNull(this.tableDetailData.ImageColumn); }
-            public void SetImageNull() { this[this.tableDetailData.ImageColumn] = global::System.Convert.DBNull; }
             public bool IsDetailParameterNull() { return this.IsNull(this.tableDetailData.DetailParameterColumn); }
-            public void SetDetailParameterNull() { this[this.tableDetailData.DetailParameterColumn] = global::System.Convert.DBNull; }
-            public bool IsServiceDateNull() { return this.IsNull(this.tableDetailData.ServiceDateColumn); }
-            public void SetServiceDateNull() { this[this.tableDetailData.ServiceDateColumn] = global::System.Convert.DBNull; }
-            public bool IsStateDateNull() { return this.IsNull(this.tableDetailData.StateDateColumn); }
-            public void SetStateDateNull() { this[this.tableDetailData.StateDateColumn] = global::System.Convert.DBNull; }
-            public bool IsDetailOptionNum001Null() { return this.IsNull(this.tableDetailData.DetailOptionNum001Column); }
-            public void SetDetailOptionNum001Null() { this[this.tableDetailData.DetailOptionNum001Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOptionNum002Null() { return this.IsNull(this.tableDetailData.DetailOptionNum002Column); }
-            public void SetDetailOptionNum002Null() { this[this.tableDetailData.DetailOptionNum002Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOptionNum003Null() { return this.IsNull(this.tableDetailData.DetailOptionNum003Column); }
-            public void SetDetailOptionNum003Null() { this[this.tableDetailData.DetailOptionNum003Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOptionNum004Null() { return this.IsNull(this.tableDetailData.DetailOptionNum004Column); }
-            public void SetDetailOptionNum004Null() { this[this.tableDetailData.DetailOptionNum004Column] = global::System.Convert.DBNull; }
-            public bool IsDetailOptionNum005Null() { return this.IsNull(this.tableDetailData.DetailOptionNum005Column); }
-            public void SetDetailOptionNum005Null() { this[this.tableDetailData.DetailOptionNum005Column] = global::System.Convert.DBNull; }
-            public bool IsFreightNull() { return this.IsNull(this.tableDetailData.FreightColumn); }
-            public void SetFreightNull() { this[this.tableDetailData.FreightColumn] = global::System.Convert.DBNull; }
         }
 
         /// <summary>Row event argument of the DetailData events.</summary>

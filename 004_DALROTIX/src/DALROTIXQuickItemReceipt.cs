@@ -72,14 +72,7 @@ namespace DALROTIX {
             public global::System.Data.DataColumn ClassColumn { get { return this.columnClass; } }
             public global::System.Data.DataColumn BillableStatusColumn { get { return this.columnBillableStatus; } }
 
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public ItemReceiptDataRow this[int index] { get { return ((ItemReceiptDataRow)(this.Rows[index])); } }
-
             public ItemReceiptDataRow NewItemReceiptDataRow() { return ((ItemReceiptDataRow)(this.NewRow())); }
-
-            public void AddItemReceiptDataRow(ItemReceiptDataRow row) { this.Rows.Add(row); }
 
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
 
@@ -234,37 +227,15 @@ namespace DALROTIX {
             }
 
             public bool IsTxnIDNull() { return this.IsNull(this.tableItemReceiptData.TxnIDColumn); }
-            public void SetTxnIDNull() { this[this.tableItemReceiptData.TxnIDColumn] = global::System.Convert.DBNull; }
-            public bool IsTxnNumberNull() { return this.IsNull(this.tableItemReceiptData.TxnNumberColumn); }
-            public void SetTxnNumberNull() { this[this.tableItemReceiptData.TxnNumberColumn] = global::System.Convert.DBNull; }
             public bool IsRefNumberNull() { return this.IsNull(this.tableItemReceiptData.RefNumberColumn); }
-            public void SetRefNumberNull() { this[this.tableItemReceiptData.RefNumberColumn] = global::System.Convert.DBNull; }
-            public bool IsTransDateNull() { return this.IsNull(this.tableItemReceiptData.TransDateColumn); }
-            public void SetTransDateNull() { this[this.tableItemReceiptData.TransDateColumn] = global::System.Convert.DBNull; }
             public bool IsVendorNull() { return this.IsNull(this.tableItemReceiptData.VendorColumn); }
-            public void SetVendorNull() { this[this.tableItemReceiptData.VendorColumn] = global::System.Convert.DBNull; }
             public bool IsAPAccountNull() { return this.IsNull(this.tableItemReceiptData.APAccountColumn); }
-            public void SetAPAccountNull() { this[this.tableItemReceiptData.APAccountColumn] = global::System.Convert.DBNull; }
-            public bool IsTotalAmountNull() { return this.IsNull(this.tableItemReceiptData.TotalAmountColumn); }
-            public void SetTotalAmountNull() { this[this.tableItemReceiptData.TotalAmountColumn] = global::System.Convert.DBNull; }
             public bool IsMemoNull() { return this.IsNull(this.tableItemReceiptData.MemoColumn); }
-            public void SetMemoNull() { this[this.tableItemReceiptData.MemoColumn] = global::System.Convert.DBNull; }
             public bool IsItemIDNull() { return this.IsNull(this.tableItemReceiptData.ItemIDColumn); }
-            public void SetItemIDNull() { this[this.tableItemReceiptData.ItemIDColumn] = global::System.Convert.DBNull; }
             public bool IsItemDescriptionNull() { return this.IsNull(this.tableItemReceiptData.ItemDescriptionColumn); }
-            public void SetItemDescriptionNull() { this[this.tableItemReceiptData.ItemDescriptionColumn] = global::System.Convert.DBNull; }
-            public bool IsQuantityNull() { return this.IsNull(this.tableItemReceiptData.QuantityColumn); }
-            public void SetQuantityNull() { this[this.tableItemReceiptData.QuantityColumn] = global::System.Convert.DBNull; }
-            public bool IsCostNull() { return this.IsNull(this.tableItemReceiptData.CostColumn); }
-            public void SetCostNull() { this[this.tableItemReceiptData.CostColumn] = global::System.Convert.DBNull; }
-            public bool IsAmountNull() { return this.IsNull(this.tableItemReceiptData.AmountColumn); }
-            public void SetAmountNull() { this[this.tableItemReceiptData.AmountColumn] = global::System.Convert.DBNull; }
             public bool IsCustomerNull() { return this.IsNull(this.tableItemReceiptData.CustomerColumn); }
-            public void SetCustomerNull() { this[this.tableItemReceiptData.CustomerColumn] = global::System.Convert.DBNull; }
             public bool IsClassNull() { return this.IsNull(this.tableItemReceiptData.ClassColumn); }
-            public void SetClassNull() { this[this.tableItemReceiptData.ClassColumn] = global::System.Convert.DBNull; }
             public bool IsBillableStatusNull() { return this.IsNull(this.tableItemReceiptData.BillableStatusColumn); }
-            public void SetBillableStatusNull() { this[this.tableItemReceiptData.BillableStatusColumn] = global::System.Convert.DBNull; }
         }
     }
 }

@@ -57,14 +57,7 @@ namespace DALROTIX {
             public global::System.Data.DataColumn InitialColumn { get { return this.columnInitial; } }
             public global::System.Data.DataColumn IsActiveColumn { get { return this.columnIsActive; } }
 
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public SalesRepDataRow this[int index] { get { return ((SalesRepDataRow)(this.Rows[index])); } }
-
             public SalesRepDataRow NewSalesRepDataRow() { return ((SalesRepDataRow)(this.NewRow())); }
-
-            public void AddSalesRepDataRow(SalesRepDataRow row) { this.Rows.Add(row); }
 
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
 
@@ -126,11 +119,7 @@ namespace DALROTIX {
             }
 
             public bool IsNameNull() { return this.IsNull(this.tableSalesRepData.NameColumn); }
-            public void SetNameNull() { this[this.tableSalesRepData.NameColumn] = global::System.Convert.DBNull; }
             public bool IsInitialNull() { return this.IsNull(this.tableSalesRepData.InitialColumn); }
-            public void SetInitialNull() { this[this.tableSalesRepData.InitialColumn] = global::System.Convert.DBNull; }
-            public bool IsIsActiveNull() { return this.IsNull(this.tableSalesRepData.IsActiveColumn); }
-            public void SetIsActiveNull() { this[this.tableSalesRepData.IsActiveColumn] = global::System.Convert.DBNull; }
         }
     }
 }

@@ -85,29 +85,8 @@ namespace DALROTIX {
             public global::System.Data.DataColumn BalanceColumn { get { return this.columnBalance; } }
             public global::System.Data.DataColumn CreditLimitColumn { get { return this.columnCreditLimit; } }
             public global::System.Data.DataColumn VendorAddressBlockColumn { get { return this.columnVendorAddressBlock; } }
-            public global::System.Data.DataColumn VendorOption001Column { get { return this.columnVendorOption001; } }
-            public global::System.Data.DataColumn VendorOption002Column { get { return this.columnVendorOption002; } }
-            public global::System.Data.DataColumn VendorOption003Column { get { return this.columnVendorOption003; } }
-            public global::System.Data.DataColumn VendorOption004Column { get { return this.columnVendorOption004; } }
-            public global::System.Data.DataColumn VendorOption005Column { get { return this.columnVendorOption005; } }
-            public global::System.Data.DataColumn VendorOption006Column { get { return this.columnVendorOption006; } }
-            public global::System.Data.DataColumn VendorOption007Column { get { return this.columnVendorOption007; } }
-            public global::System.Data.DataColumn VendorOptionNum001Column { get { return this.columnVendorOptionNum001; } }
-            public global::System.Data.DataColumn VendorOptionNum002Column { get { return this.columnVendorOptionNum002; } }
-            public global::System.Data.DataColumn VendorOptionNum003Column { get { return this.columnVendorOptionNum003; } }
-            public global::System.Data.DataColumn VendorOptionNum004Column { get { return this.columnVendorOptionNum004; } }
-            public global::System.Data.DataColumn VendorOptionNum005Column { get { return this.columnVendorOptionNum005; } }
-            public global::System.Data.DataColumn VendorOptionNum006Column { get { return this.columnVendorOptionNum006; } }
-            public global::System.Data.DataColumn VendorOptionNum007Column { get { return this.columnVendorOptionNum007; } }
-
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public VendorDataRow this[int index] { get { return ((VendorDataRow)(this.Rows[index])); } }
 
             public VendorDataRow NewVendorDataRow() { return ((VendorDataRow)(this.NewRow())); }
-
-            public void AddVendorDataRow(VendorDataRow row) { this.Rows.Add(row); }
 
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
 
@@ -324,158 +303,26 @@ namespace DALROTIX {
                 get { return this.IsVendorAddressBlockNull() ? string.Empty : ((string)(this[this.tableVendorData.VendorAddressBlockColumn])); }
                 set { this[this.tableVendorData.VendorAddressBlockColumn] = value; }
             }
-            public string VendorOption001 {
-                get { return this.IsVendorOption001Null() ? string.Empty : ((string)(this[this.tableVendorData.VendorOption001Column])); }
-                set { this[this.tableVendorData.VendorOption001Column] = value; }
-            }
-            public string VendorOption002 {
-                get { return this.IsVendorOption002Null() ? string.Empty : ((string)(this[this.tableVendorData.VendorOption002Column])); }
-                set { this[this.tableVendorData.VendorOption002Column] = value; }
-            }
-            public string VendorOption003 {
-                get { return this.IsVendorOption003Null() ? string.Empty : ((string)(this[this.tableVendorData.VendorOption003Column])); }
-                set { this[this.tableVendorData.VendorOption003Column] = value; }
-            }
-            public string VendorOption004 {
-                get { return this.IsVendorOption004Null() ? string.Empty : ((string)(this[this.tableVendorData.VendorOption004Column])); }
-                set { this[this.tableVendorData.VendorOption004Column] = value; }
-            }
-            public string VendorOption005 {
-                get { return this.IsVendorOption005Null() ? string.Empty : ((string)(this[this.tableVendorData.VendorOption005Column])); }
-                set { this[this.tableVendorData.VendorOption005Column] = value; }
-            }
-            public string VendorOption006 {
-                get { return this.IsVendorOption006Null() ? string.Empty : ((string)(this[this.tableVendorData.VendorOption006Column])); }
-                set { this[this.tableVendorData.VendorOption006Column] = value; }
-            }
-            public string VendorOption007 {
-                get { return this.IsVendorOption007Null() ? string.Empty : ((string)(this[this.tableVendorData.VendorOption007Column])); }
-                set { this[this.tableVendorData.VendorOption007Column] = value; }
-            }
-            public double VendorOptionNum001 {
-                get {
-                    try { return ((double)(this[this.tableVendorData.VendorOptionNum001Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'VendorOptionNum001\' in table \'VendorData\' is DBNull.", e); }
-                }
-                set { this[this.tableVendorData.VendorOptionNum001Column] = value; }
-            }
-            public double VendorOptionNum002 {
-                get {
-                    try { return ((double)(this[this.tableVendorData.VendorOptionNum002Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'VendorOptionNum002\' in table \'VendorData\' is DBNull.", e); }
-                }
-                set { this[this.tableVendorData.VendorOptionNum002Column] = value; }
-            }
-            public double VendorOptionNum003 {
-                get {
-                    try { return ((double)(this[this.tableVendorData.VendorOptionNum003Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'VendorOptionNum003\' in table \'VendorData\' is DBNull.", e); }
-                }
-                set { this[this.tableVendorData.VendorOptionNum003Column] = value; }
-            }
-            public double VendorOptionNum004 {
-                get {
-                    try { return ((double)(this[this.tableVendorData.VendorOptionNum004Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'VendorOptionNum004\' in table \'VendorData\' is DBNull.", e); }
-                }
-                set { this[this.tableVendorData.VendorOptionNum004Column] = value; }
-            }
-            public double VendorOptionNum005 {
-                get {
-                    try { return ((double)(this[this.tableVendorData.VendorOptionNum005Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'VendorOptionNum005\' in table \'VendorData\' is DBNull.", e); }
-                }
-                set { this[this.tableVendorData.VendorOptionNum005Column] = value; }
-            }
-            public double VendorOptionNum006 {
-                get {
-                    try { return ((double)(this[this.tableVendorData.VendorOptionNum006Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'VendorOptionNum006\' in table \'VendorData\' is DBNull.", e); }
-                }
-                set { this[this.tableVendorData.VendorOptionNum006Column] = value; }
-            }
-            public double VendorOptionNum007 {
-                get {
-                    try { return ((double)(this[this.tableVendorData.VendorOptionNum007Column])); }
-                    catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column \'VendorOptionNum007\' in table \'VendorData\' is DBNull.", e); }
-                }
-                set { this[this.tableVendorData.VendorOptionNum007Column] = value; }
-            }
 
             public bool IsVendorNameNull() { return this.IsNull(this.tableVendorData.VendorNameColumn); }
-            public void SetVendorNameNull() { this[this.tableVendorData.VendorNameColumn] = global::System.Convert.DBNull; }
-            public bool IsIndexNull() { return this.IsNull(this.tableVendorData.IndexColumn); }
-            public void SetIndexNull() { this[this.tableVendorData.IndexColumn] = global::System.Convert.DBNull; }
-            public bool IsIsActiveNull() { return this.IsNull(this.tableVendorData.IsActiveColumn); }
-            public void SetIsActiveNull() { this[this.tableVendorData.IsActiveColumn] = global::System.Convert.DBNull; }
             public bool IsNameNull() { return this.IsNull(this.tableVendorData.NameColumn); }
-            public void SetNameNull() { this[this.tableVendorData.NameColumn] = global::System.Convert.DBNull; }
             public bool IsCompanyNameNull() { return this.IsNull(this.tableVendorData.CompanyNameColumn); }
-            public void SetCompanyNameNull() { this[this.tableVendorData.CompanyNameColumn] = global::System.Convert.DBNull; }
             public bool IsSalutationNull() { return this.IsNull(this.tableVendorData.SalutationColumn); }
-            public void SetSalutationNull() { this[this.tableVendorData.SalutationColumn] = global::System.Convert.DBNull; }
             public bool IsFirstNameNull() { return this.IsNull(this.tableVendorData.FirstNameColumn); }
-            public void SetFirstNameNull() { this[this.tableVendorData.FirstNameColumn] = global::System.Convert.DBNull; }
             public bool IsMiddleNameNull() { return this.IsNull(this.tableVendorData.MiddleNameColumn); }
-            public void SetMiddleNameNull() { this[this.tableVendorData.MiddleNameColumn] = global::System.Convert.DBNull; }
             public bool IsLastNameNull() { return this.IsNull(this.tableVendorData.LastNameColumn); }
-            public void SetLastNameNull() { this[this.tableVendorData.LastNameColumn] = global::System.Convert.DBNull; }
             public bool IsEmailNull() { return this.IsNull(this.tableVendorData.EmailColumn); }
-            public void SetEmailNull() { this[this.tableVendorData.EmailColumn] = global::System.Convert.DBNull; }
             public bool IsPhoneNull() { return this.IsNull(this.tableVendorData.PhoneColumn); }
-            public void SetPhoneNull() { this[this.tableVendorData.PhoneColumn] = global::System.Convert.DBNull; }
             public bool IsAltPhoneNull() { return this.IsNull(this.tableVendorData.AltPhoneColumn); }
-            public void SetAltPhoneNull() { this[this.tableVendorData.AltPhoneColumn] = global::System.Convert.DBNull; }
             public bool IsFaxNull() { return this.IsNull(this.tableVendorData.FaxColumn); }
-            public void SetFaxNull() { this[this.tableVendorData.FaxColumn] = global::System.Convert.DBNull; }
             public bool IsContactNull() { return this.IsNull(this.tableVendorData.ContactColumn); }
-            public void SetContactNull() { this[this.tableVendorData.ContactColumn] = global::System.Convert.DBNull; }
             public bool IsAltContactNull() { return this.IsNull(this.tableVendorData.AltContactColumn); }
-            public void SetAltContactNull() { this[this.tableVendorData.AltContactColumn] = global::System.Convert.DBNull; }
             public bool IsNameOnCheckNull() { return this.IsNull(this.tableVendorData.NameOnCheckColumn); }
-            public void SetNameOnCheckNull() { this[this.tableVendorData.NameOnCheckColumn] = global::System.Convert.DBNull; }
             public bool IsAccountNumberNull() { return this.IsNull(this.tableVendorData.AccountNumberColumn); }
-            public void SetAccountNumberNull() { this[this.tableVendorData.AccountNumberColumn] = global::System.Convert.DBNull; }
             public bool IsVendorTypeNull() { return this.IsNull(this.tableVendorData.VendorTypeColumn); }
-            public void SetVendorTypeNull() { this[this.tableVendorData.VendorTypeColumn] = global::System.Convert.DBNull; }
             public bool IsTermsNull() { return this.IsNull(this.tableVendorData.TermsColumn); }
-            public void SetTermsNull() { this[this.tableVendorData.TermsColumn] = global::System.Convert.DBNull; }
             public bool IsNotesNull() { return this.IsNull(this.tableVendorData.NotesColumn); }
-            public void SetNotesNull() { this[this.tableVendorData.NotesColumn] = global::System.Convert.DBNull; }
-            public bool IsBalanceNull() { return this.IsNull(this.tableVendorData.BalanceColumn); }
-            public void SetBalanceNull() { this[this.tableVendorData.BalanceColumn] = global::System.Convert.DBNull; }
-            public bool IsCreditLimitNull() { return this.IsNull(this.tableVendorData.CreditLimitColumn); }
-            public void SetCreditLimitNull() { this[this.tableVendorData.CreditLimitColumn] = global::System.Convert.DBNull; }
             public bool IsVendorAddressBlockNull() { return this.IsNull(this.tableVendorData.VendorAddressBlockColumn); }
-            public void SetVendorAddressBlockNull() { this[this.tableVendorData.VendorAddressBlockColumn] = global::System.Convert.DBNull; }
-            public bool IsVendorOption001Null() { return this.IsNull(this.tableVendorData.VendorOption001Column); }
-            public void SetVendorOption001Null() { this[this.tableVendorData.VendorOption001Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOption002Null() { return this.IsNull(this.tableVendorData.VendorOption002Column); }
-            public void SetVendorOption002Null() { this[this.tableVendorData.VendorOption002Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOption003Null() { return this.IsNull(this.tableVendorData.VendorOption003Column); }
-            public void SetVendorOption003Null() { this[this.tableVendorData.VendorOption003Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOption004Null() { return this.IsNull(this.tableVendorData.VendorOption004Column); }
-            public void SetVendorOption004Null() { this[this.tableVendorData.VendorOption004Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOption005Null() { return this.IsNull(this.tableVendorData.VendorOption005Column); }
-            public void SetVendorOption005Null() { this[this.tableVendorData.VendorOption005Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOption006Null() { return this.IsNull(this.tableVendorData.VendorOption006Column); }
-            public void SetVendorOption006Null() { this[this.tableVendorData.VendorOption006Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOption007Null() { return this.IsNull(this.tableVendorData.VendorOption007Column); }
-            public void SetVendorOption007Null() { this[this.tableVendorData.VendorOption007Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOptionNum001Null() { return this.IsNull(this.tableVendorData.VendorOptionNum001Column); }
-            public void SetVendorOptionNum001Null() { this[this.tableVendorData.VendorOptionNum001Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOptionNum002Null() { return this.IsNull(this.tableVendorData.VendorOptionNum002Column); }
-            public void SetVendorOptionNum002Null() { this[this.tableVendorData.VendorOptionNum002Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOptionNum003Null() { return this.IsNull(this.tableVendorData.VendorOptionNum003Column); }
-            public void SetVendorOptionNum003Null() { this[this.tableVendorData.VendorOptionNum003Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOptionNum004Null() { return this.IsNull(this.tableVendorData.VendorOptionNum004Column); }
-            public void SetVendorOptionNum004Null() { this[this.tableVendorData.VendorOptionNum004Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOptionNum005Null() { return this.IsNull(this.tableVendorData.VendorOptionNum005Column); }
-            public void SetVendorOptionNum005Null() { this[this.tableVendorData.VendorOptionNum005Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOptionNum006Null() { return this.IsNull(this.tableVendorData.VendorOptionNum006Column); }
-            public void SetVendorOptionNum006Null() { this[this.tableVendorData.VendorOptionNum006Column] = global::System.Convert.DBNull; }
-            public bool IsVendorOptionNum007Null() { return this.IsNull(this.tableVendorData.VendorOptionNum007Column); }
-            public void SetVendorOptionNum007Null() { this[this.tableVendorData.VendorOptionNum007Column] = global::System.Convert.DBNull; }
         }
     }
 }

@@ -76,11 +76,6 @@ namespace DALROTIX {
             public global::System.Data.DataColumn TypeColumn { get { return this.columnType; } }
             public global::System.Data.DataColumn PercentageColumn { get { return this.columnPercentage; } }
 
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public PriceLevelRow this[int index] { get { return ((PriceLevelRow)(this.Rows[index])); } }
-
             public PriceLevelRow NewPriceLevelRow() { return ((PriceLevelRow)(this.NewRow())); }
 
             public void AddPriceLevelRow(PriceLevelRow row) { this.Rows.Add(row); }
@@ -144,16 +139,8 @@ namespace DALROTIX {
                 set { this[this.tablePriceLevel.PercentageColumn] = value; }
             }
 
-            public PriceLevelDetailRow[] GetPriceLevelDetailRows() {
-                return ((PriceLevelDetailRow[])(base.GetChildRows(this.Table.ChildRelations["PriceLevel_PriceLevelDetail"])));
-            }
-
             public bool IsNameNull() { return this.IsNull(this.tablePriceLevel.NameColumn); }
-            public void SetNameNull() { this[this.tablePriceLevel.NameColumn] = global::System.Convert.DBNull; }
             public bool IsTypeNull() { return this.IsNull(this.tablePriceLevel.TypeColumn); }
-            public void SetTypeNull() { this[this.tablePriceLevel.TypeColumn] = global::System.Convert.DBNull; }
-            public bool IsPercentageNull() { return this.IsNull(this.tablePriceLevel.PercentageColumn); }
-            public void SetPercentageNull() { this[this.tablePriceLevel.PercentageColumn] = global::System.Convert.DBNull; }
         }
 
         /// <summary>Level name, item and the item's custom price.</summary>
@@ -170,11 +157,6 @@ namespace DALROTIX {
             public global::System.Data.DataColumn NameColumn { get { return this.columnName; } }
             public global::System.Data.DataColumn ItemColumn { get { return this.columnItem; } }
             public global::System.Data.DataColumn CustomPriceColumn { get { return this.columnCustomPrice; } }
-
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public PriceLevelDetailRow this[int index] { get { return ((PriceLevelDetailRow)(this.Rows[index])); } }
 
             public PriceLevelDetailRow NewPriceLevelDetailRow() { return ((PriceLevelDetailRow)(this.NewRow())); }
 
@@ -239,17 +221,8 @@ namespace DALROTIX {
                 set { this[this.tablePriceLevelDetail.CustomPriceColumn] = value; }
             }
 
-            public PriceLevelRow PriceLevelRow {
-                get { return ((PriceLevelRow)(this.GetParentRow(this.Table.ParentRelations["PriceLevel_PriceLevelDetail"]))); }
-                set { this.SetParentRow(value, this.Table.ParentRelations["PriceLevel_PriceLevelDetail"]); }
-            }
-
             public bool IsNameNull() { return this.IsNull(this.tablePriceLevelDetail.NameColumn); }
-            public void SetNameNull() { this[this.tablePriceLevelDetail.NameColumn] = global::System.Convert.DBNull; }
             public bool IsItemNull() { return this.IsNull(this.tablePriceLevelDetail.ItemColumn); }
-            public void SetItemNull() { this[this.tablePriceLevelDetail.ItemColumn] = global::System.Convert.DBNull; }
-            public bool IsCustomPriceNull() { return this.IsNull(this.tablePriceLevelDetail.CustomPriceColumn); }
-            public void SetCustomPriceNull() { this[this.tablePriceLevelDetail.CustomPriceColumn] = global::System.Convert.DBNull; }
         }
     }
 }

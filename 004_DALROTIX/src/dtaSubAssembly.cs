@@ -58,14 +58,7 @@ namespace DALROTIX {
             public global::System.Data.DataColumn QtyStartColumn { get { return this.columnQtyStart; } }
             public global::System.Data.DataColumn QtyRemainColumn { get { return this.columnQtyRemain; } }
 
-            [global::System.ComponentModel.Browsable(false)]
-            public int Count { get { return this.Rows.Count; } }
-
-            public SubAssemblyRow this[int index] { get { return ((SubAssemblyRow)(this.Rows[index])); } }
-
             public SubAssemblyRow NewSubAssemblyRow() { return ((SubAssemblyRow)(this.NewRow())); }
-
-            public void AddSubAssemblyRow(SubAssemblyRow row) { this.Rows.Add(row); }
 
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
 
@@ -130,11 +123,6 @@ namespace DALROTIX {
             }
 
             public bool IsFullNameNull() { return this.IsNull(this.tableSubAssembly.FullNameColumn); }
-            public void SetFullNameNull() { this[this.tableSubAssembly.FullNameColumn] = global::System.Convert.DBNull; }
-            public bool IsQtyStartNull() { return this.IsNull(this.tableSubAssembly.QtyStartColumn); }
-            public void SetQtyStartNull() { this[this.tableSubAssembly.QtyStartColumn] = global::System.Convert.DBNull; }
-            public bool IsQtyRemainNull() { return this.IsNull(this.tableSubAssembly.QtyRemainColumn); }
-            public void SetQtyRemainNull() { this[this.tableSubAssembly.QtyRemainColumn] = global::System.Convert.DBNull; }
         }
     }
 }

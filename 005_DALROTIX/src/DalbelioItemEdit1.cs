@@ -164,8 +164,8 @@ namespace DALROTIX
         /// </summary>
         private Item FindItem()
         {
-            Item workingItem;
-            if (listOfItems != null && listOfItems.SortList.TryGetValue(itemRow.ItemID, out workingItem))
+            Item workingItem = Item.ListFind(itemRow.ItemID, listOfItems == null ? null : listOfItems.SortList);
+            if (workingItem != null)
             { return workingItem; }
 
             workingItem = new Item(currentSession);

@@ -21,17 +21,7 @@ namespace DevExpress.XtraBars
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, ToolStripItem link)
-        {
-            Item = item;
-            Link = link;
-        }
-        public BarItem Item { get; }
-        // The menu entry or button that was clicked; null when the item was clicked from code.
-        public ToolStripItem Link { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public class LinkPersistInfo
     {
@@ -41,8 +31,8 @@ namespace DevExpress.XtraBars
             Item = item;
             BeginGroup = beginGroup;
         }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
+        internal BarItem Item { get; }
+        internal bool BeginGroup { get; }
     }
 
     public class LinksInfo : List<LinkPersistInfo> { }
@@ -77,7 +67,6 @@ namespace DevExpress.XtraBars
     {
         private readonly List<ToolStrip> strips = new List<ToolStrip>();
 
-        public BarManager() { }
         public BarManager(IContainer container) { container.Add(this); }
 
         public List<Bar> Bars { get; } = new List<Bar>();
@@ -182,20 +171,17 @@ namespace DevExpress.XtraBars
         // Clicks the item from code, as a click on its menu entry does (nothing while disabled).
         public void PerformClick()
         {
-            if (enabled) OnClick(null);
+            if (enabled) OnClick();
         }
-
-        // The menu entries and buttons that show this item.
-        public IList<ToolStripItem> Links { get { return links.AsReadOnly(); } }
 
         public void Refresh()
         {
             foreach (ToolStripItem link in links) UpdateLink(link);
         }
 
-        internal virtual void OnClick(ToolStripItem link)
+        internal virtual void OnClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
 
         internal void ClearLinks() { links.Clear(); }
@@ -209,7 +195,7 @@ namespace DevExpress.XtraBars
         internal virtual ToolStripItem CreateLink(bool inMenu)
         {
             ToolStripItem link = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-            link.Click += delegate { OnClick(link); };
+            link.Click += delegate { OnClick(); };
             return link;
         }
 
@@ -245,16 +231,16 @@ namespace DevExpress.XtraBars
                 if (down == value) return;
                 down = value;
                 Refresh();
-                DownChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+                DownChanged?.Invoke(this, new ItemClickEventArgs());
             }
         }
 
         public event ItemClickEventHandler DownChanged;
 
-        internal override void OnClick(ToolStripItem link)
+        internal override void OnClick()
         {
             if (ButtonStyle == BarButtonStyle.Check) Down = !Down;
-            base.OnClick(link);
+            base.OnClick();
         }
 
         internal override void UpdateLink(ToolStripItem link)
@@ -276,16 +262,16 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 Refresh();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs());
             }
         }
 
         public event ItemClickEventHandler CheckedChanged;
 
-        internal override void OnClick(ToolStripItem link)
+        internal override void OnClick()
         {
             Checked = !Checked;
-            base.OnClick(link);
+            base.OnClick();
         }
 
         internal override void UpdateLink(ToolStripItem link)
@@ -303,7 +289,7 @@ namespace DevExpress.XtraBars
         // Raised when the sub menu opens (PerformClick opens it from code).
         public event EventHandler Popup;
 
-        internal override void OnClick(ToolStripItem link)
+        internal override void OnClick()
         {
             Popup?.Invoke(this, EventArgs.Empty);
         }
@@ -311,7 +297,7 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateLink(bool inMenu)
         {
             ToolStripDropDownItem link = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            link.DropDownOpening += delegate { OnClick(link); };
+            link.DropDownOpening += delegate { OnClick(); };
             return link;
         }
     }

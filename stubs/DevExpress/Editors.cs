@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Combo }
+    public enum ButtonPredefines { Combo }
 
     public enum BorderStyles { Default, NoBorder }
 
@@ -19,9 +19,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Glyph) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; }
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class RadioGroupItem
@@ -31,8 +30,8 @@ namespace DevExpress.XtraEditors.Controls
             Value = value;
             Description = description;
         }
-        public object Value { get; set; }
-        public string Description { get; set; }
+        internal object Value { get; }
+        internal string Description { get; }
     }
 }
 
@@ -207,7 +206,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, Vertical }
 
     public class LabelControl : Label
     {

@@ -24,7 +24,7 @@ namespace DevExpress.XtraExport
     public class ExportXlsProvider
     {
         public ExportXlsProvider(string fileName) { FileName = fileName; }
-        public string FileName { get; }
+        internal string FileName { get; }
     }
 }
 
@@ -178,14 +178,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!OptionsSelection.MultiSelect) selected.Clear();
             selected.Add(rowHandle);
-            selectionSet = true;
-            if (GridControl != null) GridControl.ShowSelection();
-        }
-
-        public void SelectAll()
-        {
-            if (!OptionsSelection.MultiSelect) return;
-            for (int i = 0; i < RowCount; i++) selected.Add(i);
             selectionSet = true;
             if (GridControl != null) GridControl.ShowSelection();
         }

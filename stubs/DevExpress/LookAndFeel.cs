@@ -8,7 +8,7 @@ namespace DevExpress.LookAndFeel
 
     public class UserLookAndFeel
     {
-        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        internal static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 
         public string SkinName { get; set; }
         public LookAndFeelStyle Style { get; set; }

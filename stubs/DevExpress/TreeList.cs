@@ -87,10 +87,10 @@ namespace DevExpress.XtraTreeList.Nodes
 
         internal TreeNode ViewNode { get; }
 
-        public List<TreeListNode> Nodes { get; } = new List<TreeListNode>();
+        internal List<TreeListNode> Nodes { get; } = new List<TreeListNode>();
 
         // The value of the column at this position in the tree's Columns.
-        public object GetValue(int columnIndex)
+        internal object GetValue(int columnIndex)
         {
             return columnIndex >= 0 && columnIndex < values.Length ? values[columnIndex] : null;
         }
@@ -118,7 +118,7 @@ namespace DevExpress.XtraTreeList
         public TreeListColumnCollection Columns { get; }
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
-        public List<TreeListNode> Nodes { get; } = new List<TreeListNode>();
+        internal List<TreeListNode> Nodes { get; } = new List<TreeListNode>();
 
         public void BeginInit() { }
         public void EndInit() { }

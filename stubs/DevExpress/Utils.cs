@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum WordWrap { Default, Wrap }
 
     public class AppearanceOptions
     {

@@ -19,7 +19,7 @@ namespace DevExpress.XtraWizard
 
     public class WizardPageChangingEventArgs : EventArgs
     {
-        public WizardPageChangingEventArgs(BaseWizardPage page) { Page = page; }
+        internal WizardPageChangingEventArgs(BaseWizardPage page) { Page = page; }
         // The page about to be shown.
         public BaseWizardPage Page { get; }
     }
@@ -55,7 +55,7 @@ namespace DevExpress.XtraWizard
         public event WizardPageChangingEventHandler SelectedPageChanging;
 
         // Choosing another page raises SelectedPageChanging with that page before it shows.
-        public BaseWizardPage SelectedPage
+        private BaseWizardPage SelectedPage
         {
             get { return selectedPage; }
             set

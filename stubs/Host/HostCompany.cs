@@ -35,9 +35,6 @@ namespace Interop.QBXMLRP2
             "ItemInventoryAssemblyRet", "ItemFixedAssetRet", "ItemSubtotalRet", "ItemDiscountRet",
             "ItemPaymentRet", "ItemSalesTaxRet", "ItemSalesTaxGroupRet", "ItemGroupRet" };
 
-        static readonly string[] DefaultVersions = {
-            "1.0", "1.1", "2.0", "2.1", "3.0", "4.0", "4.1", "5.0", "6.0", "7.0", "8.0", "9.0", "10.0", "11.0", "12.0", "13.0" };
-
         readonly string path;
         readonly XmlDocument doc;
         bool changed;
@@ -75,9 +72,8 @@ namespace Interop.QBXMLRP2
         internal string[] Versions()
         {
             XmlElement host = Records("HostRet").FirstOrDefault();
-            string[] listed = host == null ? new string[0]
+            return host == null ? new string[0]
                 : Children(host).Where(e => e.Name == "SupportedQBXMLVersion").Select(e => e.InnerText).ToArray();
-            return listed.Length > 0 ? listed : DefaultVersions;
         }
 
         IEnumerable<XmlElement> Records(string retName)

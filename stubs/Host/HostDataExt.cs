@@ -1,7 +1,7 @@
 // Stand-in for outside code: the data extension requests of the accounting host's request
 // processor (Interop.QBXMLRP2) on a company file. DataExtDefAddRq adds a DataExtDefRet;
 // DataExtAddRq and DataExtModRq add or change a DataExtRet on a list record, a transaction or one
-// of its lines, or the company. Each change is written back to the company file.
+// of its lines. Each change is written back to the company file.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -44,14 +44,14 @@ namespace Interop.QBXMLRP2
 
         /// <summary>
         /// DataExtAdd / DataExtMod: OwnerID, DataExtName, the object (ListDataExtType + ListObjRef,
-        /// TxnDataExtType + TxnID [+ TxnLineID], or OtherDataExtType Company) and DataExtValue.
+        /// or TxnDataExtType + TxnID [+ TxnLineID]) and DataExtValue.
         /// No definition for the owner and name, or an add where the object already has a value,
         /// is status 3180; an object not found, or a mod where it has no value, is 3120.
         /// </summary>
         List<XmlElement> DataExtChange(XmlDocument rs, XmlElement rq, bool add)
         {
             XmlElement body = Body(rq, add ? "DataExtAdd" : "DataExtMod", "OwnerID", "DataExtName", "ListDataExtType", "ListObjRef",
-                "TxnDataExtType", "TxnID", "TxnLineID", "OtherDataExtType", "DataExtValue");
+                "TxnDataExtType", "TxnID", "TxnLineID", "DataExtValue");
             string owner = Required(body, "OwnerID"), name = Required(body, "DataExtName"), value = Required(body, "DataExtValue");
             XmlElement def = Definition(owner, name);
             if (def == null)
@@ -92,7 +92,7 @@ namespace Interop.QBXMLRP2
         /// <summary>The record (or transaction line) that a DataExtAdd / DataExtMod names.</summary>
         XmlElement DataExtTarget(XmlElement body)
         {
-            string listType = Text(body, "ListDataExtType"), txnType = Text(body, "TxnDataExtType"), otherType = Text(body, "OtherDataExtType");
+            string listType = Text(body, "ListDataExtType"), txnType = Text(body, "TxnDataExtType");
             XmlElement target;
             string key;
             if (listType != null)
@@ -116,13 +116,8 @@ namespace Interop.QBXMLRP2
                         .FirstOrDefault(e => e.Name.EndsWith("LineRet") && Text(e, "TxnLineID") == lineID);
                 }
             }
-            else if (otherType == "Company")
-            {
-                key = "Company";
-                target = Records("CompanyRet").FirstOrDefault();
-            }
             else
-                throw new HostError(3000, "A data extension request needs ListDataExtType, TxnDataExtType or OtherDataExtType Company");
+                throw new HostError(3000, "A data extension request needs ListDataExtType or TxnDataExtType");
             if (target == null)
                 throw new HostError(3120, "Object \"" + key + "\" specified in the request cannot be found.");
             return target;

@@ -18,8 +18,6 @@ namespace Interop.QBXMLRP2
             List<XmlElement> found = new List<XmlElement>();
             foreach (XmlElement record in Records(kind + "Ret"))
             {
-                if (filter.MaxReturned >= 0 && found.Count >= filter.MaxReturned)
-                    break;
                 if (filter.Matches(record))
                     found.Add(filter.Shape(rs, record));
             }
@@ -30,9 +28,9 @@ namespace Interop.QBXMLRP2
         /// The filters of one query. Lists: ListID, FullName, ActiveStatus (ActiveOnly unless given,
         /// and not applied when ListID or FullName names the records), From/ToModifiedDate.
         /// Transactions: TxnID, RefNumber, RefNumberCaseSensitive, ModifiedDateRangeFilter,
-        /// TxnDateRangeFilter (From/ToTxnDate or DateMacro), EntityFilter, PaidStatus, and
+        /// TxnDateRangeFilter (From/ToTxnDate or DateMacro), EntityFilter, and
         /// IncludeLineItems / IncludeLinkedTxns, without which lines and links are left out.
-        /// All: MaxReturned, AccountType, IncludeRetElement (only those elements come back) and
+        /// All: AccountType, IncludeRetElement (only those elements come back) and
         /// OwnerID (only the DataExtRet of those owners come back, none without; on
         /// DataExtDefQueryRq it picks the definitions).
         /// </summary>
@@ -42,11 +40,10 @@ namespace Interop.QBXMLRP2
             readonly List<string> listIDs = new List<string>(), fullNames = new List<string>(), txnIDs = new List<string>();
             readonly List<string> refNumbers = new List<string>(), refNumbersExact = new List<string>();
             readonly List<string> retElements = new List<string>(), owners = new List<string>();
-            string activeStatus = "ActiveOnly", paidStatus = "All", accountType;
+            string activeStatus = "ActiveOnly", accountType;
             string entityID, entityName;
-            bool entityChildren, includeLines, includeLinked;
+            bool includeLines, includeLinked;
             DateTime? modFrom, modTo, txnFrom, txnTo;
-            internal int MaxReturned = -1;
 
             internal QueryFilter(HostCompany company, XmlElement rq, bool isDefinitionQuery)
             {
@@ -66,19 +63,10 @@ namespace Interop.QBXMLRP2
                         case "AccountType": accountType = v; break;
                         case "IncludeLineItems": includeLines = v == "true"; break;
                         case "IncludeLinkedTxns": includeLinked = v == "true"; break;
-                        case "MaxReturned":
-                            if (!int.TryParse(v, NumberStyles.None, CultureInfo.InvariantCulture, out MaxReturned))
-                                throw Invalid(e);
-                            break;
                         case "ActiveStatus":
                             if (v != "ActiveOnly" && v != "InactiveOnly" && v != "All")
                                 throw Invalid(e);
                             activeStatus = v;
-                            break;
-                        case "PaidStatus":
-                            if (v != "PaidOnly" && v != "NotPaidOnly" && v != "All")
-                                throw Invalid(e);
-                            paidStatus = v;
                             break;
                         case "FromModifiedDate": modFrom = When(e, false); break;
                         case "ToModifiedDate": modTo = When(e, true); break;
@@ -106,10 +94,9 @@ namespace Interop.QBXMLRP2
                         case "EntityFilter":
                             foreach (XmlElement d in Children(e))
                             {
-                                if (d.Name == "ListID" || d.Name == "ListIDWithChildren") entityID = d.InnerText;
-                                else if (d.Name == "FullName" || d.Name == "FullNameWithChildren") entityName = d.InnerText;
+                                if (d.Name == "ListID") entityID = d.InnerText;
+                                else if (d.Name == "FullName") entityName = d.InnerText;
                                 else throw Unsupported(d, e.Name);
-                                entityChildren = d.Name.EndsWith("WithChildren");
                             }
                             break;
                         default:
@@ -176,16 +163,13 @@ namespace Interop.QBXMLRP2
                 if (!InRange(ParseWhen(Text(r, "TimeModified"), false), modFrom, modTo)) return false;
                 if (!InRange(ParseWhen(Text(r, "TxnDate"), false), txnFrom, txnTo)) return false;
                 if (accountType != null && Text(r, "AccountType") != accountType) return false;
-                if (paidStatus != "All" && (Text(r, "IsPaid") == "true") != (paidStatus == "PaidOnly")) return false;
                 if (entityID != null || entityName != null)
                 {
                     XmlElement entity = Children(r).FirstOrDefault(e => e.Name == "CustomerRef" || e.Name == "VendorRef" || e.Name == "EntityRef" || e.Name == "PayeeEntityRef");
                     if (entity == null) return false;
                     if (entityID != null && Text(entity, "ListID") != entityID) return false;
                     string name = Text(entity, "FullName");
-                    if (entityName != null && !SameName(name, entityName)
-                        && !(entityChildren && name != null && name.StartsWith(entityName + ":", StringComparison.OrdinalIgnoreCase)))
-                        return false;
+                    if (entityName != null && !SameName(name, entityName)) return false;
                 }
                 return true;
             }
@@ -235,7 +219,7 @@ namespace Interop.QBXMLRP2
 
     /// <summary>
     /// The qbXML date macros as date ranges around today: All, Today, Yesterday, NextFourWeeks, and
-    /// This / Last / Next with Week, Month, Quarter or CalendarQuarter, Year or CalendarYear,
+    /// This / Last / Next with Week, Month, CalendarQuarter, CalendarYear,
     /// FiscalQuarter, FiscalYear (This and Last also with ToDate). Weeks start on the company's first
     /// day of the week, fiscal periods on its first fiscal month. "Last ... ToDate" runs from the
     /// start of the last period to today's date one period back.
@@ -284,9 +268,7 @@ namespace Interop.QBXMLRP2
             switch (unit)
             {
                 case "Month": months = 1; start = new DateTime(today.Year, today.Month, 1); break;
-                case "Quarter":
                 case "CalendarQuarter": months = 3; start = new DateTime(today.Year, (today.Month - 1) / 3 * 3 + 1, 1); break;
-                case "Year":
                 case "CalendarYear": months = 12; start = new DateTime(today.Year, 1, 1); break;
                 case "FiscalYear": months = 12; start = fiscalStart; break;
                 case "FiscalQuarter":

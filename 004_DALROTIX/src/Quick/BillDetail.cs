@@ -104,7 +104,7 @@ namespace DALROTIX.Quick
             return CurrentSession.VersionTest(MinLevel());
         }
 
-        /// <summary> The minimum QBXML version required for this object</summary>
+        /// <summary> The minimum request version of the accounting host required for this object</summary>
         public static double MinLevel()
         {
             return 2.0;
@@ -304,7 +304,7 @@ namespace DALROTIX.Quick
             return CurrentSession.VersionTest(MinLevel());
         }
 
-        /// <summary> The minimum QBXML version required for this object</summary>
+        /// <summary> The minimum request version of the accounting host required for this object</summary>
         public static double MinLevel()
         {
             return 2.0;

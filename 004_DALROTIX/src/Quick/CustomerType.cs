@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 
 namespace DALROTIX.Quick {
-   ///<summary>A CustomerType item representation for a QB session</summary>
+   ///<summary>A CustomerType item representation for a session with the accounting host</summary>
    public class CustomerType : BaseFileObject {
       /// <summary>
       /// Builds an empty customer type bound to a session, used to run queries such as NameList.

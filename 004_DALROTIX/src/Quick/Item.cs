@@ -75,11 +75,6 @@ namespace DALROTIX.Quick
             set { serial = value; }
         }
 
-        public string Name
-        {
-            get { return fldName; }
-        }
-
         public bool IsActive
         {
             get { return fldIsActive; }
