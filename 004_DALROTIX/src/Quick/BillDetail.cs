@@ -3,74 +3,12 @@ using System.Xml;
 
 namespace DALROTIX.Quick
 {
-    /// <summary> Item line of a bill or a check (ItemLineRet or ItemGroupLineRet) </summary>
-    public class BillDetail : BaseFileObject
+    /// <summary>
+    /// Item line of a bill or a check (ItemLineRet or ItemGroupLineRet): the same line as an item
+    /// receipt's, read on its own and written back to the bill.
+    /// </summary>
+    public class BillDetail : ItemReceiptDetail
     {
-        /// <summary>
-        /// ID of the bill or check the line belongs to, set at construction; Clear() does not
-        /// reset it.
-        /// </summary>
-        protected string fldParentTxnID;
-
-        protected FullNameListID fldItem;
-        protected string fldDescription;
-        protected double fldQuantity;
-        protected double fldCost;
-        protected double fldAmount;
-        protected FullNameListID fldCustomer;
-        protected FullNameListID fldClass;
-
-        protected bool fldBillableStatus;
-        // Is a summary line only
-        protected bool fldIsGroup;
-
-        /// <summary> Item of the line </summary>
-        public string ItemID
-        {
-            get { return fldItem.FullName; }
-        }
-
-        /// <summary> User entered description </summary>
-        public string Description
-        {
-            get { return fldDescription; }
-        }
-
-        /// <summary> Quantity of the line </summary>
-        public double Quantity
-        {
-            get { return fldQuantity; }
-        }
-
-        /// <summary> Per unit cost of the line </summary>
-        public double Cost
-        {
-            get { return fldCost; }
-        }
-
-        /// <summary> Dollar amount of the line </summary>
-        public double Amount
-        {
-            get { return fldAmount; }
-        }
-
-        /// <summary> Customer of the line </summary>
-        public string Customer
-        {
-            get { return fldCustomer.FullName; }
-        }
-
-        public string Class
-        {
-            get { return fldClass.FullName; }
-        }
-
-        /// <summary> False only when the line is marked NotBillable </summary>
-        public bool BillableStatus
-        {
-            get { return fldBillableStatus; }
-        }
-
         /// <inheritdoc />
         public override string ClassName()
         {
@@ -80,9 +18,9 @@ namespace DALROTIX.Quick
         /// <summary> Constructor used when data is being created in the parent's TransferIn() </summary>
         /// <param name="parentID">ID of the bill or check</param>
         /// <param name="inData">The XML node for the line</param>
-        public BillDetail(FullNameListID parentID, XmlNode inData, Session inSession) : base(parentID.FullName, inSession)
+        public BillDetail(FullNameListID parentID, XmlNode inData, Session inSession) : base(inSession)
         {
-            Clear();
+            SetName(parentID.FullName);
             fldParentTxnID = parentID.ListID;
             if (inData == null) return;
             if (!inData.Name.Equals("ItemLineRet") && !inData.Name.Equals("ItemGroupLineRet"))
@@ -93,70 +31,21 @@ namespace DALROTIX.Quick
         }
 
         /// <inheritdoc />
-        public override enQBProduct QBProductRequired()
-        {
-            return enQBProduct.Pro;
-        }
-
-        /// <inheritdoc />
         public override bool PassMinLevel()
         {
             return CurrentSession.VersionTest(MinLevel());
         }
 
         /// <summary> The minimum request version of the accounting host required for this object</summary>
-        public static double MinLevel()
+        public static new double MinLevel()
         {
             return 2.0;
-        }
-
-        /// <inheritdoc />
-        protected override void Clear()
-        {
-            base.Clear();
-            // "-1" marks a line that has no TxnLineID yet.
-            SetID("-1");
-            fldItem = new FullNameListID();
-            fldDescription = "";
-            fldQuantity = 0;
-            fldCost = 0;
-            fldAmount = 0;
-            fldCustomer = new FullNameListID();
-            fldClass = new FullNameListID();
-            fldBillableStatus = true;
-            fldIsGroup = false;
-        }
-
-        /// <inheritdoc />
-        protected override string QueryRequest()
-        {
-            return "Rq";
-        }
-
-        /// <inheritdoc />
-        protected override string QueryResponse()
-        {
-            return "Rs";
-        }
-
-        /// <inheritdoc />
-        protected override XmlNodeList Query(params Filter[] inFilter)
-        {
-            // Lines come only from their bill or check.
-            DALROTIXInfo.CurrentLogger.logError("Not Implemented");
-            return null;
         }
 
         /// <inheritdoc />
         public override enObjectType ObjectType()
         {
             return enObjectType.BillDetail;
-        }
-
-        /// <inheritdoc />
-        protected override enObjectClass ObjectClass()
-        {
-            return enObjectClass.Transaction;
         }
 
         /// <summary>
