@@ -15,15 +15,13 @@ namespace Dalbelio.Tests
     /// <summary>Sets up what DalbelioProgram.Main sets up before the main window.</summary>
     static class TestEnv
     {
-        /// <summary>Exceptions that reached Application.ThreadException, as the program's
-        /// CustomExceptionHandler would get them.</summary>
-        public static readonly List<Exception> ThreadErrors = new List<Exception>();
-
         public static void Init()
         {
             if (DALROTIXInfo.CurrentInfo == null)
             {
-                Application.ThreadException += (s, e) => ThreadErrors.Add(e.Exception);
+                // Main hands these to CustomExceptionHandler's dialog; here the tests judge the
+                // outcome (the plain start's Load failure without a licence lands here).
+                Application.ThreadException += (s, e) => { };
                 DALROTIXInfo.CurrentInfo = new DALROTIXInfo("DALBELIO.CHM");
                 DALROTIXInfo.CurrentInfo.ApplicationSetup("Copyright");
                 DALROTIXInfo.CurrentLogger = new DALROTIXLogger();
@@ -158,8 +156,6 @@ namespace Dalbelio.Tests
     /// first-run dialogs; Grant then does what setupCompany does after a granted licence.</summary>
     static class ProgramRun
     {
-        public static readonly List<string> Dialogs = new List<string>();
-
         public static DALROTIX.Dalbelio Open(string companyFile)
         {
             TestEnv.Init();
@@ -174,7 +170,6 @@ namespace Dalbelio.Tests
             string common = TestEnv.TempDir();
             using (Modal.Answer(f =>
             {
-                Dialogs.Add(f.GetType().Name);
                 if (f is DALROTIXSoftwareWiz)
                 {
                     ((Control)Field(f, "txtFolder")).Text = common;
