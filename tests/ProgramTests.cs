@@ -203,6 +203,8 @@ namespace Dalbelio.Tests
             Assert.Equal(new[] { "Pack", "" }, rows.Select(r => r.Instruction03));
             Assert.All(rows, r => Assert.Equal(("SO-1", 2, "Both", "Abel", 2.0), (r.OrderRef, r.OrderLine, r.ItemID, r.Customer, r.Quantity)));
             Assert.Null(warning);
+            // The progress bar has gone from the status bar, where the Layout menu now sits.
+            Assert.False(window.Controls.OfType<StatusStrip>().Single().Items.OfType<ToolStripProgressBar>().Single().ProgressBar.Visible);
 
             SelectOrder("SO-2");
             Assert.Null(ReportData(() => ProgramRun.Call(window, "btnPrint_Click", window, EventArgs.Empty)));

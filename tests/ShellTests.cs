@@ -82,6 +82,41 @@ namespace Dalbelio.Tests
         }
 
         [Fact]
+        public void OpenCompany_SelectCompanyFile_OpensItAndLeavesNoWaitWindow()
+        {
+            var window = ProgramRun.Open(CompanyFile.Write());
+            string second = CompanyNamed("Second Street Bakery");
+            CCRQOpenCompany dialog = null;
+            try
+            {
+                using (Modal.Answer(f =>
+                {
+                    if (f is CCRQOpenCompany)
+                        Click(dialog = (CCRQOpenCompany)f, "btnSelect");
+                    else
+                    {
+                        // The company file picker: its name box and Open button.
+                        object picker = ProgramRun.Field(dialog, "dlgOpenFileCompany");
+                        ((Control)ProgramRun.Field(picker, "fileNameComboBox")).Text = second;
+                        f.BeginInvoke((Action)(() => ((Button)ProgramRun.Field(picker, "openSaveButton")).PerformClick()));
+                    }
+                }))
+                    Menu(window, "mnuOpenCompany");
+                Assert.Equal("Dalbelio: Second Street Bakery", window.Text);
+                Assert.Empty(window.MdiChildren);
+
+                Menu(window, "mnuMDIEnabled");
+                Application.DoEvents();
+                Assert.False(window.IsMdiContainer);
+            }
+            finally
+            {
+                UserSettings().SuppressMDI = false;
+                Close(window);
+            }
+        }
+
+        [Fact]
         public void OpenCompany_CurrentCompanyFails_ErrorShownLoggedAndDialogStays()
         {
             string company = CompanyFile.Write();

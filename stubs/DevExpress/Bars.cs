@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -205,6 +206,8 @@ namespace DevExpress.XtraBars
             link.Text = caption;
             link.Enabled = enabled;
             link.Available = visibility != BarItemVisibility.Never;
+            // Mono leaves the control that an item hosts (a progress bar) on show when the item goes.
+            if (link is ToolStripControlHost) ((ToolStripControlHost)link).Control.Visible = link.Available;
             link.ToolTipText = Hint;
             ImageList images = Manager == null ? null : Manager.Images as ImageList;
             link.Image = Glyph ?? (images != null && ImageIndex >= 0 && ImageIndex < images.Images.Count ? images.Images[ImageIndex] : null);

@@ -2,8 +2,10 @@
 // program uses, each built on the matching System.Windows.Forms control.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -67,7 +69,31 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        public List<object> Items { get; } = new List<object>();
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+    }
+
+    // The list of a combo box; its editor takes each change over at once.
+    public class ComboBoxItemCollection : Collection<object>
+    {
+        internal event EventHandler Changed;
+
+        public void AddRange(IEnumerable<object> items)
+        {
+            foreach (object item in items) Items.Add(item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
@@ -124,6 +150,29 @@ namespace DevExpress.XtraEditors
         {
             try { base.OnLoad(e); }
             catch (Exception ex) { Application.OnThreadException(ex); }
+        }
+
+        // Windows closes a form that code closes while another form is shown modally; Mono ignores
+        // that close (ShowDialog disables the other forms, and a disabled form keeps its close).
+        // This closes it as Windows does: closing events, then closed events and disposal.
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x10;
+            if (m.Msg != WM_CLOSE || Modal || !Application.OpenForms.Cast<Form>().Any(f => f != this && f.Modal && f.Visible && !f.Contains(this)))
+            {
+                base.WndProc(ref m);
+                return;
+            }
+#pragma warning disable 618
+            CancelEventArgs closing = new CancelEventArgs();
+            OnClosing(closing);
+            FormClosingEventArgs formClosing = new FormClosingEventArgs(CloseReason.UserClosing, closing.Cancel);
+            OnFormClosing(formClosing);
+            if (formClosing.Cancel) return;
+            OnClosed(EventArgs.Empty);
+#pragma warning restore 618
+            OnFormClosed(new FormClosedEventArgs(CloseReason.UserClosing));
+            Dispose();
         }
     }
 
@@ -279,6 +328,11 @@ namespace DevExpress.XtraEditors
         private object editValue;
         private bool showing;
 
+        public ComboBoxEdit()
+        {
+            properties.Items.Changed += TakeItems;
+        }
+
         public RepositoryItemComboBox Properties { get { return properties; } }
 
         public object EditValue
@@ -302,21 +356,17 @@ namespace DevExpress.XtraEditors
             finally { showing = false; }
         }
 
-        // The list is taken from Properties.Items each time it opens, so items added late show.
-        protected override void OnDropDown(EventArgs e)
+        // The list holds Properties.Items as they change, so it shows them when it first opens.
+        private void TakeItems(object sender, EventArgs e)
         {
-            if (Items.Count != properties.Items.Count)
+            showing = true;
+            try
             {
-                showing = true;
-                try
-                {
-                    Items.Clear();
-                    Items.AddRange(properties.Items.ToArray());
-                }
-                finally { showing = false; }
-                ShowValue();
+                Items.Clear();
+                Items.AddRange(properties.Items.ToArray());
             }
-            base.OnDropDown(e);
+            finally { showing = false; }
+            ShowValue();
         }
 
         protected override void OnTextChanged(EventArgs e)
