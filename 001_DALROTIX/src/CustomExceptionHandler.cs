@@ -13,7 +13,7 @@ namespace DALROTIX {
 						DialogResult result = DialogResult.Cancel;
 						try {
 								using (DALROTIXError err = new DALROTIXError(t.Exception,""))
-										err.ShowDialog();
+										result = err.ShowDialog();
 								// The logger may not exist yet, so it is checked before use.
 								if (DALROTIXInfo.CurrentLogger != null)
 										DALROTIXInfo.CurrentLogger.logCritical(t.Exception.Message);
