@@ -123,6 +123,7 @@ namespace DALROTIX
                 catch (Exception e)
                 {
                     DALROTIXInfo.CurrentLogger.logCritical(String.Format("DALROTIXReportExpress:OnSaveFileAs: {0}", e.Message));
+                    DALROTIXError.Warning(String.Format("Report isn't saved: {0}", e.Message));
                 }
             }
 
