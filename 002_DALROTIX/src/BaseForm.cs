@@ -315,7 +315,8 @@ namespace DALROTIX {
         /// see the key before the focused control does.
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e) {
-            if (e.KeyChar == '\r') {
+            base.OnKeyPress(e);
+            if (!e.Handled && e.KeyChar == '\r') {
                 e.Handled = true;
                 SendKeys.Send("{TAB}");
             }
