@@ -151,10 +151,10 @@ namespace DALROTIX
                 string s = "";
                 while ((s = sr.ReadLine()) != null)
                 {
-                    // Each line becomes an element named after the counter. i is never
-                    // incremented, so every element is named "0". A name that starts with a digit
-                    // is not a valid XML name, and CreateElement may reject it.
-                    XmlNode node = main.AppendChild(doc.CreateElement(i.ToString()));
+                    // Each line becomes an element named after the counter, with a letter prefix
+                    // so the name is a valid XML name. i is never incremented, so every element
+                    // is named "L0".
+                    XmlNode node = main.AppendChild(doc.CreateElement("L" + i.ToString()));
                     node.InnerText = s;
                 }
             }
@@ -466,7 +466,7 @@ namespace DALROTIX
                 }
                 catch
                 {
-                    // no-op
+                    return;
                 }
                 try
                 {
