@@ -211,7 +211,7 @@ namespace DALROTIX
                 isNew = false;
                 // Each parmlet's Save is expected to update the XML without writing the file while
                 // HoldOffOnWriting is true, so the file is written once by WriteSettings below. If
-                // a parmlet throws, the catch leaves HoldOffOnWriting set to true and
+                // a parmlet throws, the catch sets HoldOffOnWriting back to false and
                 // WriteSettings is skipped.
                 DALROTIXParmBase.HoldOffOnWriting = true;
 
@@ -226,6 +226,7 @@ namespace DALROTIX
             }
             catch(Exception ex)
             {
+                DALROTIXParmBase.HoldOffOnWriting = false;
                 DALROTIXInfo.CurrentLogger.logCritical(ex.Message);
             }
         }
