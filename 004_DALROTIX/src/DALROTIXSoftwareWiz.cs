@@ -56,8 +56,10 @@ namespace DALROTIX
                     txtFolder.Text = fbd.SelectedPath;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DALROTIXError.Warning(ex.Message);
+                e.Cancel = true;
             }
         }
     }

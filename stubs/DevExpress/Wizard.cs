@@ -17,7 +17,7 @@ namespace DevExpress.XtraWizard
 
     public class CompletionWizardPage : BaseWizardPage { }
 
-    public class WizardPageChangingEventArgs : EventArgs
+    public class WizardPageChangingEventArgs : CancelEventArgs
     {
         internal WizardPageChangingEventArgs(BaseWizardPage page) { Page = page; }
         // The page about to be shown.
@@ -54,15 +54,17 @@ namespace DevExpress.XtraWizard
 
         public event WizardPageChangingEventHandler SelectedPageChanging;
 
-        // Choosing another page raises SelectedPageChanging with that page before it shows.
+        // Choosing another page raises SelectedPageChanging with that page before it shows; a
+        // handler that sets Cancel keeps the current page.
         private BaseWizardPage SelectedPage
         {
             get { return selectedPage; }
             set
             {
                 if (value == selectedPage) return;
-                SelectedPageChanging?.Invoke(this, new WizardPageChangingEventArgs(value));
-                ShowPage(value);
+                WizardPageChangingEventArgs e = new WizardPageChangingEventArgs(value);
+                SelectedPageChanging?.Invoke(this, e);
+                if (!e.Cancel) ShowPage(value);
             }
         }
 
