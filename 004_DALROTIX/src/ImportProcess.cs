@@ -117,8 +117,8 @@ namespace DALROTIX
                 {
                     // The progress bar range matches the number of rows that will be stepped, one
                     // step per row, taken before the row is processed.
-                    DisplayForm.ProgBarStart(workingView.RowCount);
-                    for (int loop = 0; loop < workingView.RowCount; loop++)
+                    DisplayForm.ProgBarStart(workingView.DataRowCount);
+                    for (int loop = 0; loop < workingView.DataRowCount; loop++)
                     {
                         DisplayForm.ProgBarStep();
                         Process(workingView.GetDataRow(loop));

@@ -155,6 +155,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { IList rows = Rows; return rows == null ? 0 : rows.Count; }
         }
 
+        // The replacement neither groups nor filters, so every row is a data row.
+        public int DataRowCount
+        {
+            get { return RowCount; }
+        }
+
         public DataRow GetDataRow(int rowHandle)
         {
             if (rowHandle < 0 || rowHandle >= RowCount) return null;
