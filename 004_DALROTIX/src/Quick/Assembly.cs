@@ -779,7 +779,7 @@ namespace DALROTIX.Quick
               component.WorkingLowest = true;
 
             // work on this level
-            AssyLevel(mainAssyName, component, qty,
+            AssyLevel(mainAssyName, component, component.WorkingQuantity,
               qtyExplode, dsTreeData, fullLevel, level);
 
             // recursion for next level
