@@ -639,6 +639,14 @@ namespace DALROTIX.Quick
                     {
                         fldClass = new FullNameListID(aXmlNode);
                     }
+                    else if (aXmlNode.Name.Equals("CustomerRef"))
+                    {
+                        fldCustomer = new FullNameListID(aXmlNode);
+                    }
+                    else if (aXmlNode.Name.Equals("BillableStatus"))
+                    {
+                        fldBillableStatus = !aXmlNode.InnerText.Equals("NotBillable");
+                    }
                     else if (aXmlNode.Name.Equals("Amount"))
                     {
                         fldAmount = xmlToDouble(aXmlNode.InnerText);
