@@ -226,6 +226,7 @@ namespace DALROTIX.Quick
         localSession.AppendRequest(request, outterRoot, "ClassRef", fldClass);
         localSession.AppendRequest(request, outterRoot, "BilledDate", fldBilledDate);
         localSession.AppendRequest(request, outterRoot, "DueDate", fldDueDate);
+        localSession.AppendRequest(request, outterRoot, "OverrideItemAccountRef", fldOverride);
 
         // A failed response returns false with the session message and leaves this charge
         // unchanged.
