@@ -367,11 +367,11 @@ namespace DALROTIX.Quick
     }
 
     /// <summary>
-    /// Field edits are saved under the Invoice transaction type.
+    /// Field edits are saved under the CreditMemo transaction type.
     /// </summary>
     public override bool updateField(QuickFieldMap theField, string Value, out string message)
     {
-      return updateFieldTransaction(theField, enObjectType.Invoice, this.OrderID, ID, Value, out message);
+      return updateFieldTransaction(theField, enObjectType.CreditMemo, this.OrderID, ID, Value, out message);
     }
 
 
