@@ -232,9 +232,11 @@ public class PriceLevel : BaseFileObject
                PriceLevelDetail det = kp.Value;
                if(det.FullName == inItem)
                {
-                  // A percentage detail is returned as its stored number unchanged, not applied to
-                  // inRate.
-                  newRate = det.CustomPrice;
+                  // A percentage detail is applied to inRate in the same way as a fixed percentage.
+                  if (det.IsPercentage)
+                     newRate = System.Math.Round(inRate + inRate * det.CustomPrice / 100.0, 2);
+                  else
+                     newRate = det.CustomPrice;
                   return true;
                }
             }
