@@ -169,7 +169,10 @@ namespace DALROTIX.Quick
 			// Only the description, unit-of-measure set reference and print flag are
 			// group-specific; other fields come from the base Item.
 			localSession.AppendRequest(xdocRequest, xelmRequest, "ItemDesc", fldDescription);
-			localSession.AppendRequest(xdocRequest, xelmRequest, "UnitOfMeasureSetRef", fldUnitOfMeasureRef);
+			// The unit of measure set reference is sent only to sessions supporting version 7.0 or
+			// later.
+			if (localSession.SupportedVersionNo >= 7.0)
+				localSession.AppendRequest(xdocRequest, xelmRequest, "UnitOfMeasureSetRef", fldUnitOfMeasureRef);
 			localSession.AppendRequest(xdocRequest, xelmRequest, "IsPrintItemsInGroup", fldPrintItemsInGroup);
 		}
 
