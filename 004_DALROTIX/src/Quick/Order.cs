@@ -1219,10 +1219,11 @@ namespace DALROTIX.Quick
 			try
 				{
 				invoiceDetail = new InvoiceDetail(inSession);
-				// A group line copies only its child lines, not its own fields through
-				// DetailToDetail.
+				// A group line copies its own fields through DetailToDetail and then its child
+				// lines.
 				if (soDetail.IsGroup)
 					{
+					DetailToDetail(soDetail, invoiceDetail);
 					if (soDetail.GroupLines != null)
 						{
 						foreach (SalesOrderDetail soDetailLine in soDetail.GroupLines)
