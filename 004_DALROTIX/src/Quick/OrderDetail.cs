@@ -520,7 +520,7 @@ namespace DALROTIX.Quick
 					else {
 						Item tempItem;
 						tempItem = new Item(CurrentSession);
-						tempItem.Find(new Filter(enFilterType.FullName, fldItemRef.FullName), new Filter(enFilterType.IncludeRetElement, "ListID"));
+						tempItem.Find(new Filter(enFilterType.FullName, fldItemRef.FullName), new Filter(enFilterType.IncludeRetElement, "ListID"), new Filter(enFilterType.IncludeRetElement, "QuantityOnHand"));
 						fldlineItemType = tempItem.ObjectType();
 						QuantityOnHand = tempItem.QuantityOnHand;
 					}
