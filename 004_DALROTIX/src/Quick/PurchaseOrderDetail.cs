@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Xml;
 using DALROTIX.Quick;
 
@@ -373,25 +374,25 @@ namespace DALROTIX.Quick
                     else if (child.Name.Equals("Desc"))
                         fldDescription = child.InnerText;
                     else if (child.Name.Equals("Quantity"))
-                        fldQuantity = Double.Parse(child.InnerText);
+                        fldQuantity = Double.Parse(child.InnerText, CultureInfo.InvariantCulture);
                     else if (child.Name.Equals("UnitOfMeasure"))
                         fldUnitOfMeasure = child.InnerText;
                     else if (child.Name.Equals("OverrideUOMSetRef"))
                         fldUOMSet = new FullNameListID(child);
                     else if (child.Name.Equals("Rate"))
-                        fldRate = Double.Parse(child.InnerText);
+                        fldRate = Double.Parse(child.InnerText, CultureInfo.InvariantCulture);
                     else if (child.Name.Equals("ClassRef"))
                         fldClass = new FullNameListID(child);
                     else if (child.Name.Equals("Amount"))
-                        fldAmount = Double.Parse(child.InnerText);
+                        fldAmount = Double.Parse(child.InnerText, CultureInfo.InvariantCulture);
                     else if (child.Name.Equals("TotalAmount"))
-                        fldAmount = Double.Parse(child.InnerText);
+                        fldAmount = Double.Parse(child.InnerText, CultureInfo.InvariantCulture);
                     else if (child.Name.Equals("CustomerRef"))
                         fldCustomer = new FullNameListID(child);
                     else if (child.Name.Equals("ServiceDate"))
                         fldServiceDate = xmlToDateTime(child.InnerText);
                     else if (child.Name.Equals("ReceivedQuantity"))
-                        fldReceivedQuantity = Double.Parse(child.InnerText);
+                        fldReceivedQuantity = Double.Parse(child.InnerText, CultureInfo.InvariantCulture);
                     else if (child.Name.Equals("IsManuallyClosed"))
                         if (child.InnerText == "true")
                             fldIsManuallyClosed = true;
