@@ -38,6 +38,11 @@ namespace DALROTIX.Quick
             int colPerRetail = 0;
 
             XmlDocument xdocReturn = Find();
+            if (xdocReturn == null)
+            {
+                logError("Inventory valuation report returned no document");
+                return returnValue;
+            }
 
             XmlNodeList reportList = xdocReturn.GetElementsByTagName("ReportRet");
             // This indexes the first ReportRet without checking the count, so a response with no
