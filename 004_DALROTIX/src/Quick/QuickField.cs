@@ -488,8 +488,8 @@ namespace DALROTIX.Quick
         #region Define and Exists - Define adds Customer or Vendor to an existing field that has only the other
         /// <summary>
         /// Reuses a field with the same name: true if it already has assignTo, and a Customer or
-        /// Vendor field gains the other type. The AddType result is ignored and true is returned
-        /// either way. Otherwise a new field is added.
+        /// Vendor field gains the other type. The AddType result is returned. Otherwise a new
+        /// field is added.
         /// </summary>
         public static bool Define(Session inSession, DALROTIXGuid inGuid, string fieldName, enFieldType fieldType, enObjectType assignTo, out string message)
         {
@@ -505,13 +505,11 @@ namespace DALROTIX.Quick
                             return true;
                         if (assignTo == enObjectType.Vendor && qf.IsType(enObjectType.Customer))
                         {
-                            qf.AddType(assignTo, out message);
-                            return true;
+                            return qf.AddType(assignTo, out message);
                         }
                         if (assignTo == enObjectType.Customer && qf.IsType(enObjectType.Vendor))
                         {
-                            qf.AddType(assignTo, out message);
-                            return true;
+                            return qf.AddType(assignTo, out message);
                         }
                     }
                 }
