@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
+using System.Globalization;
 using Interop.QBXMLRP2;
 
 namespace DALROTIX.Quick {
@@ -358,6 +359,7 @@ namespace DALROTIX.Quick {
                 // An empty path means QuickBooks uses its own choice of company, so the existence
                 // check applies only to a named file.
                 if (companyFile != "" && !File.Exists(companyFile)) {
+                    sessManager.CloseConnection();
                     throw new DALROTIXException(this, 1020, string.Format("The file that you are requesting does not exist: {0}", companyFile));
                 }
                 // Without the static flag, the file is opened in whatever mode QuickBooks allows.
@@ -408,10 +410,10 @@ namespace DALROTIX.Quick {
                             // The "CA" prefix is stripped only to parse the number;
                             // supportedVersion keeps the prefix, and SessionRequest writes it into
                             // the qbxml version attribute.
-                            val = double.Parse(version.Substring(2));
+                            val = double.Parse(version.Substring(2), CultureInfo.InvariantCulture);
                         }
                         else {
-                            val = double.Parse(version);
+                            val = double.Parse(version, CultureInfo.InvariantCulture);
                         }
                         // Any single entry at or above the 3.0 minimum is enough to continue, even
                         // if other entries fail to parse.
@@ -500,10 +502,10 @@ namespace DALROTIX.Quick {
                                 supportedVersionList.Add(supported);
                                 try {
                                     if (supported.StartsWith("CA")) {
-                                        val = double.Parse(supported.Substring(2));
+                                        val = double.Parse(supported.Substring(2), CultureInfo.InvariantCulture);
                                     }
                                     else {
-                                        val = double.Parse(supported);
+                                        val = double.Parse(supported, CultureInfo.InvariantCulture);
                                     }
                                 }
                                 catch {
@@ -639,7 +641,7 @@ namespace DALROTIX.Quick {
         }
         public void AppendRequest(XmlDocument xdocRequest, XmlElement xelmRequest, string request, double inValue) {
             try {
-                xelmRequest.AppendChild(xdocRequest.CreateElement(request)).InnerText = inValue.ToString();
+                xelmRequest.AppendChild(xdocRequest.CreateElement(request)).InnerText = inValue.ToString(CultureInfo.InvariantCulture);
             }
             catch {
                 ;
