@@ -249,6 +249,10 @@ namespace DALROTIX.Quick {
             
             // Get the entire list
             Template[] myList = List(inFilter);
+            if (myList == null)
+            {
+                return null;
+            }
 
             // Create a list of full names only
             retList = new string[myList.Length];
