@@ -55,7 +55,10 @@ public class DalbelioParm  : CCRQParmCommon {
          }
          mapSet2ToPrint = new QuickFieldMap(Set2ToPrint);
       }
-      catch { }
+      catch (Exception ex) {
+         DALROTIXError.Warning(ex.Message);
+         throw;
+      }
    } //end constructor
 
    public static string InstructionPrefix {
