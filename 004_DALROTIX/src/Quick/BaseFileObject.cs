@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Globalization;
 using System.Xml;
 
 namespace DALROTIX.Quick
@@ -834,8 +835,9 @@ namespace DALROTIX.Quick
         {
             try
             {
-                // Null or unparseable input gives 0, parsed with the current culture.
-                return Double.Parse(input);
+                // Null or unparseable input gives 0, parsed in the invariant culture that qbXML
+                // numbers use.
+                return Double.Parse(input, CultureInfo.InvariantCulture);
             }
             catch
             {

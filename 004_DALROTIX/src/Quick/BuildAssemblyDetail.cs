@@ -1,4 +1,5 @@
 using System.Xml;
+using System.Globalization;
 
 namespace DALROTIX.Quick
 {
@@ -168,9 +169,9 @@ namespace DALROTIX.Quick
 					else if (node.Name.Equals("Desc"))
 						fldDescription = node.InnerText;
 					else if (node.Name.Equals("QuantityOnHand"))
-						fldQuantityOnHand = double.Parse(node.InnerText);
+						fldQuantityOnHand = double.Parse(node.InnerText, CultureInfo.InvariantCulture);
 					else if (node.Name.Equals("QuantityNeeded"))
-						fldQuantityNeeded = double.Parse(node.InnerText);
+						fldQuantityNeeded = double.Parse(node.InnerText, CultureInfo.InvariantCulture);
 				}
 				catch (System.Exception e)
 				{

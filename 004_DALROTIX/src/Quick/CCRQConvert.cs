@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 using DALROTIX;
 
@@ -24,7 +25,7 @@ namespace DALROTIX.Quick
             {
                 // Eight optional digit places plus a fixed two decimals, so 1234.5 gives "1234.50"
                 // and 0 gives "0.00"; there is no thousands separator.
-                string strReturn = inValue.ToString("#######0.00");
+                string strReturn = inValue.ToString("#######0.00", CultureInfo.InvariantCulture);
                 return strReturn;
             }
             catch
@@ -43,7 +44,7 @@ namespace DALROTIX.Quick
             {
                 // Up to five decimals with trailing zeros dropped, so 2.5 gives "2.5" and 3 gives
                 // "3".
-                string strReturn = inValue.ToString("######0.#####");
+                string strReturn = inValue.ToString("######0.#####", CultureInfo.InvariantCulture);
                 return strReturn;
             }
             catch
@@ -69,7 +70,7 @@ namespace DALROTIX.Quick
             {
                 // At least two and at most five decimals, so 12.5 gives "12.50" and 1.234567 gives
                 // "1.23457".
-                string strReturn = inValue.ToString("#######0.00###");
+                string strReturn = inValue.ToString("#######0.00###", CultureInfo.InvariantCulture);
                 return strReturn;
             }
             catch
@@ -88,7 +89,7 @@ namespace DALROTIX.Quick
             {
                 // The same two-to-five decimal rule as Price, with one fewer leading placeholder,
                 // which does not limit the integer digits.
-                string strReturn = inValue.ToString("######0.00###");
+                string strReturn = inValue.ToString("######0.00###", CultureInfo.InvariantCulture);
                 return strReturn;
             }
             catch

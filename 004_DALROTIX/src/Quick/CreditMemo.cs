@@ -3,6 +3,7 @@ namespace DALROTIX.Quick
   using System;
   using System.Collections;
   using System.Collections.Generic;
+  using System.Globalization;
   using System.Linq;
   using System.Xml;
 
@@ -126,7 +127,7 @@ namespace DALROTIX.Quick
             }
             else if (xnodeRet.Name.Equals("CreditRemaining"))
             {
-                fldCreditRemaining = Convert.ToDouble(xnodeRet.InnerText);
+                fldCreditRemaining = Convert.ToDouble(xnodeRet.InnerText, CultureInfo.InvariantCulture);
             }
             else if (xnodeRet.Name.Equals("CreditMemoLineGroupRet"))
             {

@@ -4,6 +4,7 @@ namespace DALROTIX.Quick
 	using System.Xml;
 	using System.Collections;
 	using System.Collections.Generic;
+	using System.Globalization;
 
 	/// <summary>
 	/// Line items for sales order (order). There are two kinds. Regular items, inventory items have unit-of-measure info, and non-posting items 
@@ -243,9 +244,8 @@ namespace DALROTIX.Quick
 			{
 				if (xnodeDetail.Name.Equals("Invoiced"))
 				{
-                    // Double.Parse uses the current culture. A parse failure is logged and only
-                    // this field is left unchanged.
-                    fldQuantityInvoiced = Double.Parse(xnodeDetail.InnerText);
+                    // A parse failure is logged and only this field is left unchanged.
+                    fldQuantityInvoiced = Double.Parse(xnodeDetail.InnerText, CultureInfo.InvariantCulture);
 				} 
 				else if (xnodeDetail.Name.Equals("IsManuallyClosed"))
 				{
@@ -698,11 +698,11 @@ namespace DALROTIX.Quick
 				}
 				else if (xnodeRet.Name.Equals("AppliedAmount"))
 				{
-                    fldAppliedAmount = Double.Parse(xnodeRet.InnerText);
+                    fldAppliedAmount = Double.Parse(xnodeRet.InnerText, CultureInfo.InvariantCulture);
 				} 
 				else if (xnodeRet.Name.Equals("BalanceRemaining"))
 				{
-                    fldBalanceRemaining = Double.Parse(xnodeRet.InnerText);
+                    fldBalanceRemaining = Double.Parse(xnodeRet.InnerText, CultureInfo.InvariantCulture);
 				} 
 				else if (xnodeRet.Name.Equals("IsPaid"))
 				{
@@ -717,7 +717,7 @@ namespace DALROTIX.Quick
 				} 
 				else if (xnodeRet.Name.Equals("SuggestedDiscountAmount"))
 				{
-                    fldSuggestedDiscountAmount = Double.Parse(xnodeRet.InnerText);
+                    fldSuggestedDiscountAmount = Double.Parse(xnodeRet.InnerText, CultureInfo.InvariantCulture);
 				} 
 				else if (xnodeRet.Name.Equals("SuggestedDiscountDate"))
 				{

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using DALROTIX;
 using DALROTIXConvert = DALROTIX.DALROTIXConvert;
@@ -441,14 +442,14 @@ namespace DALROTIX.Quick
 					else if (e.Name.Equals("FOB")) FOB = e.InnerText;
 					else if (e.Name.Equals("ShipDate")) fldShipDate = xmlToDateTime(e.InnerText);
 					else if (e.Name.Equals("ShipMethodRef")) fldShipMethod = new FullNameListID(e);
-					else if (e.Name.Equals("Subtotal")) fldSubtotal = double.Parse(e.InnerText);
+					else if (e.Name.Equals("Subtotal")) fldSubtotal = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
 					else if (e.Name.Equals("ItemSalesTaxRef")) fldItemSalesTax = new FullNameListID(e);
-					else if (e.Name.Equals("SalesTaxPercentage")) fldSalesTaxPercentage = double.Parse(e.InnerText);
-					else if (e.Name.Equals("SalesTaxTotal")) fldSalesTaxTotal = double.Parse(e.InnerText);
-					else if (e.Name.Equals("ExchangeRate")) fldExchangeRate = double.Parse(e.InnerText);
+					else if (e.Name.Equals("SalesTaxPercentage")) fldSalesTaxPercentage = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
+					else if (e.Name.Equals("SalesTaxTotal")) fldSalesTaxTotal = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
+					else if (e.Name.Equals("ExchangeRate")) fldExchangeRate = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
 					else if (e.Name.Equals("CurrencyRef")) fldCurrencyRef = new FullNameListID(e);
-					else if (e.Name.Equals("BalanceRemainingInHomeCurrency")) fldBalanceRemainingInHomeCurrency = double.Parse(e.InnerText);
-					else if (e.Name.Equals("CreditRemainingInHomeCurrency")) fldBalanceRemainingInHomeCurrency = double.Parse(e.InnerText);
+					else if (e.Name.Equals("BalanceRemainingInHomeCurrency")) fldBalanceRemainingInHomeCurrency = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
+					else if (e.Name.Equals("CreditRemainingInHomeCurrency")) fldBalanceRemainingInHomeCurrency = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
 					else if (e.Name.Equals("Memo")) fldMemo = e.InnerText;
 					else if (e.Name.Equals("CustomerMsgRef")) fldCustomerMsg = new FullNameListID(e);
 					else if (e.Name.Equals("IsToBePrinted")) { if (e.InnerText == "true") fldIsToBePrinted = true; else fldIsToBePrinted = false; }
@@ -456,8 +457,8 @@ namespace DALROTIX.Quick
 					else if (e.Name.Equals("IsPending")) { if (e.InnerText == "true") fldIsPending = true; else fldIsPending = false; }
 					else if (e.Name.Equals("CustomerSalesTaxCodeRef")) fldCustomerSalesTaxCode = new FullNameListID(e);
 					// Canadian tax version
-					else if (e.Name.Equals("Tax1Total")) fldCanTax1Total = double.Parse(e.InnerText);
-					else if (e.Name.Equals("Tax2Total")) fldCanTax2Total = double.Parse(e.InnerText);
+					else if (e.Name.Equals("Tax1Total")) fldCanTax1Total = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
+					else if (e.Name.Equals("Tax2Total")) fldCanTax2Total = double.Parse(e.InnerText, CultureInfo.InvariantCulture);
 					else if (e.Name.Equals("Other")) fldOther = e.InnerText;
 					// Extension data uses the transaction type, not the line item type.
 					else if (e.Name.Equals("DataExtRet"))

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Xml;
 using System.Collections;
+using System.Globalization;
 using DevExpress.Xpo;
 
 namespace DALROTIX.Quick
@@ -417,7 +418,7 @@ namespace DALROTIX.Quick
 					}
 					else if (workNode.Name.Equals("Quantity"))
 					{
-						fldQuantity = Double.Parse(workNode.InnerText);
+						fldQuantity = Double.Parse(workNode.InnerText, CultureInfo.InvariantCulture);
 					}
 					else if (workNode.Name.Equals("UnitOfMeasure"))
 					{
@@ -429,11 +430,11 @@ namespace DALROTIX.Quick
 					}
 					else if (workNode.Name.Equals("Rate"))
 					{
-						this.Rate = Double.Parse(workNode.InnerText);
+						this.Rate = Double.Parse(workNode.InnerText, CultureInfo.InvariantCulture);
 					}
 					else if (workNode.Name.Equals("RatePercent"))
 					{
-						this.RatePercent = Double.Parse(workNode.InnerText);
+						this.RatePercent = Double.Parse(workNode.InnerText, CultureInfo.InvariantCulture);
 					}
 					else if (workNode.Name.Equals("ClassRef"))
 					{
@@ -443,7 +444,7 @@ namespace DALROTIX.Quick
 					{
 						// The amount is set through the field and not the property, so the rate
 						// type chosen by a Rate or RatePercent node is kept.
-						fldAmount = Double.Parse(workNode.InnerText);
+						fldAmount = Double.Parse(workNode.InnerText, CultureInfo.InvariantCulture);
 						// A line with an amount but a zero quantity is given a quantity of 1. This
 						// depends on Quantity coming before Amount in the line node.
 						if (fldAmount != 0 && fldQuantity == 0) {
@@ -458,7 +459,7 @@ namespace DALROTIX.Quick
 					{
 						// A group line's TotalAmount fills the same amount field as a single
 						// line's Amount.
-						fldAmount = Double.Parse(workNode.InnerText);
+						fldAmount = Double.Parse(workNode.InnerText, CultureInfo.InvariantCulture);
 					}
 					else if (workNode.Name.Equals("SalesTaxCodeRef"))
 					{
