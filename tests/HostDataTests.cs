@@ -91,6 +91,26 @@ namespace Dalbelio.Tests
         }
 
         [Fact]
+        public void Open_UnderACommaDecimalCulture_ReadsTheHostsDottedVersionsAndAmounts()
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                session.Open(CompanyFile.Write(CompanyFile.Order("Invoice", "T-1", "A-100", DateTime.Today, "Baker", "Bagel")));
+
+                Assert.Equal(13.0, session.SupportedVersionNo);
+                var invoice = new Invoice(session);
+                Assert.True(invoice.Find(new Filter(enFilterType.RefNumber, "A-100"), new Filter(enFilterType.IncludeLineItems)));
+                Assert.Equal(10.0, invoice.DetailLines.Cast<OrderDetail>().Single().Amount);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void Response_StatusTheHostRejects_Throws1017WithTheStatusAndResponse()
         {
             session.Open(CompanyFile.Write());
