@@ -5,9 +5,10 @@ namespace DALROTIX {
     /// <summary>
     /// The tables of DALROTIXQuickInvoice, joined with its three partial files: InvoiceData (one row
     /// per order: invoice, sales order, estimate or credit memo), CustData (one row per customer)
-    /// and DetailData (the order lines, whose table body is in DALROTIXQuickInvoice.cs). CustData
-    /// rows relate to their orders by the customer's full name (CustData_InvoiceData), order lines
-    /// to their order by OrderID (InvoiceData_DetailData).
+    /// and DetailData (the order lines, whose table body is in
+    /// DALROTIXQuickInvoice.DetailDataTable.cs). CustData rows relate to their orders by the
+    /// customer's full name (CustData_InvoiceData), order lines to their order by OrderID
+    /// (InvoiceData_DetailData).
     /// </summary>
     public partial class DALROTIXQuickInvoice : global::System.Data.DataSet {
         private InvoiceDataDataTable tableInvoiceData;
@@ -643,7 +644,8 @@ namespace DALROTIX {
             protected override global::System.Type GetRowType() { return typeof(CustDataRow); }
         }
 
-        /// <summary>The order lines; columns, events and the rest of the table are in DALROTIXQuickInvoice.cs.</summary>
+        /// <summary>The order lines; columns, events and the rest of the table are in
+        /// DALROTIXQuickInvoice.DetailDataTable.cs.</summary>
         public partial class DetailDataDataTable {
             private global::System.Data.DataColumn columnOrderID, columnIndex, columnTxnID, columnItemRef,
                 columnItemRefParent, columnItemRefSubitem, columnDescription, columnQuantity,
