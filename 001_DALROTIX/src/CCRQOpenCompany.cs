@@ -193,14 +193,14 @@ namespace DALROTIX
             // the file picker is cancelled or the open fails, the flag stays false and the form
             // stays open.
             OKToClose = false;
-            Waiting width = new Waiting("Opening the company file...");
+            Waiting waiting = new Waiting("Opening the company file...");
             try
             {
                 if( dlgOpenFileCompany.ShowDialog() == DialogResult.OK)
                 {
                     // Shown only after a file is chosen. The finally block closes it on every
                     // path, including a cancelled picker.
-                    width.Show();
+                    waiting.Show();
                     if(productSession.IsOpen)
                     {
                         productSession.Close();
@@ -224,7 +224,7 @@ namespace DALROTIX
             }
             finally
             {
-                width.Close();
+                waiting.Close();
             }
         }
         /// <summary>

@@ -35,9 +35,9 @@ namespace DALROTIX {
 		public BaseAbout(string helpFileName) : base(helpFileName) {
 			InitializeComponent();
 
-			Icon tt = DALROTIXFormControl.GetIcon();
-			if (tt != null) {
-				this.Icon = tt;
+			Icon icon = DALROTIXFormControl.GetIcon();
+			if (icon != null) {
+				this.Icon = icon;
 			}
 		}
 
@@ -47,9 +47,9 @@ namespace DALROTIX {
 		public BaseAbout() {
 			InitializeComponent();
 
-			Icon tt = DALROTIXFormControl.GetIcon();
-			if (tt != null) {
-				this.Icon = tt;
+			Icon icon = DALROTIXFormControl.GetIcon();
+			if (icon != null) {
+				this.Icon = icon;
 			}
 		}
 		#endregion Constructors

@@ -64,15 +64,15 @@ namespace DALROTIX
             }
             set
             {
-                bool logFileChanged = false;
+                bool levelChanged = false;
                 // The header is written only on a real change, so setting the same level again
                 // writes nothing.
                 if (value != _logLevel)
                 {
-                    logFileChanged = true;
+                    levelChanged = true;
                 }
                 _logLevel = value;
-                if (logFileChanged)
+                if (levelChanged)
                 {
                     logHeader();
                 }

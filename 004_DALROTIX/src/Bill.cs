@@ -638,20 +638,20 @@ namespace DALROTIX
                 try
                 {
                     // create list of Bills
-                    Bill[] sourceNotes = List(qryFilter);
+                    Bill[] sourceBills = List(qryFilter);
 
                     // process the list
-                    if (sourceNotes != null)
+                    if (sourceBills != null)
                     {
                         // One row is written for each item line. Expense lines are left out, and a
                         // bill with no item lines adds no rows.
-                        foreach (Bill sourceReceipt in sourceNotes)
+                        foreach (Bill sourceReceipt in sourceBills)
                         {
                             List<BillDetail> details = sourceReceipt.ItemLines;
                             foreach (BillDetail sourceDetail in details)
                             {
-                                DALROTIXQuickItemReceipt.ItemReceiptDataRow noteRow = ReceiptRow(dsData, sourceReceipt, sourceDetail);
-                                dsData.ItemReceiptData.Rows.Add(noteRow);
+                                DALROTIXQuickItemReceipt.ItemReceiptDataRow receiptRow = ReceiptRow(dsData, sourceReceipt, sourceDetail);
+                                dsData.ItemReceiptData.Rows.Add(receiptRow);
                             }
                         }
                     }

@@ -22,7 +22,7 @@ namespace DALROTIX
         string _AssyNote;
 
         // Access password - not 'real' security, but gets around the validation warning
-		const string ttt = "DB_PASSWORD_PLACEHOLDER";
+		const string dbPassword = "DB_PASSWORD_PLACEHOLDER";
 
 		public XPOBOM()
         {
@@ -84,7 +84,7 @@ namespace DALROTIX
                 // There is one database file per company. The company name is passed through
                 // ValidFileName so that it can be used in a file name under BaseDirectory.
                 path = string.Format("{0}\\{1}CCRQBOM.mdb", companyParm.BaseDirectory, DALROTIXConvert.ValidFileName(companyParm.CurrentSession.CompanyName));
-                connString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Database Password={1};", path, ttt);
+                connString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Jet OLEDB:Database Password={1};", path, dbPassword);
                 // AutoCreateOption.None means the database and its tables are not created here, so
                 // the file must already exist. This call replaces the process-wide default data
                 // layer.

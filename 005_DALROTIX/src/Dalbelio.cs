@@ -1028,10 +1028,10 @@ namespace DALROTIX
                 // ItemCustomField resolve against the current company settings.
                 Item.SetCustomFieldDefinitions(companyParm);
 
-                List<ParmletQValue> orderParmList = ParmletQValue.ReportParmList(companyParm, DALROTIX.Quick.enQParmUserType.Item);
+                List<ParmletQValue> itemParmList = ParmletQValue.ReportParmList(companyParm, DALROTIX.Quick.enQParmUserType.Item);
                 // Only option numbers 1 to 5 have columns. Any other number is ignored, and
                 // columns with no entry keep the names set in the designer.
-                foreach (ParmletQValue qValue in orderParmList)
+                foreach (ParmletQValue qValue in itemParmList)
                 {
                     switch (qValue.OptionNumber)
                     {
@@ -1389,7 +1389,7 @@ namespace DALROTIX
                 if (orderparmList != null)
                 {
                     string tempValue;
-                    foreach (ParmletQValue psw in orderparmList)
+                    foreach (ParmletQValue qValue in orderparmList)
                     {
                         // A failure on one custom field is logged and skipped, so the row is still
                         // added with the other columns filled.
@@ -1398,10 +1398,10 @@ namespace DALROTIX
                             // Only ShortLong entries fill the custom columns. Tall entries in the
                             // same list are applied only through the field maps set on the order
                             // and its details.
-                            if (psw.OptionType == Quick.enQParmUserType.ShortLong)
+                            if (qValue.OptionType == Quick.enQParmUserType.ShortLong)
                             {
-                                tempValue = workingDetail.getField(psw.mapClassification());
-                                switch (psw.OptionNumber)
+                                tempValue = workingDetail.getField(qValue.mapClassification());
+                                switch (qValue.OptionNumber)
                                 {
                                     case 1:
                                         workingInstruct.ItemCustom001 = tempValue;

@@ -283,8 +283,8 @@ namespace DALROTIX
 			catch (Exception ex_)
 			{
 				// The using block disposes the error dialog as soon as the user dismisses it.
-				using(DALROTIXError dalrotix = new DALROTIXError("Cannot load preferences", ex_, helpBaseDialog.HelpNamespace))
-					dalrotix.ShowDialog();
+				using(DALROTIXError err = new DALROTIXError("Cannot load preferences", ex_, helpBaseDialog.HelpNamespace))
+					err.ShowDialog();
 
 				// Once the error has been shown the dialog closes, so the preferences are never
 				// edited when either list fails to load.

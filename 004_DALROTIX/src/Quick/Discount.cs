@@ -170,16 +170,16 @@ namespace DALROTIX.Quick
                 XmlNodeList nodeList = Query(inFilter);
                 if (nodeList != null)
                 {
-                    Discount[] accounts = new Discount[nodeList.Count];
+                    Discount[] discounts = new Discount[nodeList.Count];
                     for (int i = 0; i < nodeList.Count; i++)
                     {
                         try
                         {
-                            accounts[i] = new Discount(nodeList[i], localSession);
+                            discounts[i] = new Discount(nodeList[i], localSession);
                         }
                         catch { }
                     }
-                    return accounts;
+                    return discounts;
                 }
                 return null;
             }

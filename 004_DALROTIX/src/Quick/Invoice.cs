@@ -289,24 +289,24 @@ namespace DALROTIX.Quick
         /// <param name="xelmInvoiceNode">The order node.</param>
         public void AddOrUpdate(bool addIt, XmlDocument xdocRequest, XmlElement xelmInvoiceNode)
         {
-            string query;
-            string part_of_query;
+            string groupLineName;
+            string lineName;
             if (addIt)
             {
-                query = "SalesOrderLineGroupAdd";
-                part_of_query = "SalesOrderLineAdd";
+                groupLineName = "SalesOrderLineGroupAdd";
+                lineName = "SalesOrderLineAdd";
             }
             else
             {
-                query = "SalesOrderLineGroupMod";
-                part_of_query = "SalesOrderLineMod";
+                groupLineName = "SalesOrderLineGroupMod";
+                lineName = "SalesOrderLineMod";
             }
             bool useDataExt = AllowAddDataExt;
 
             if (fldIsGroup)
             {
                 // Add/update Invoice
-                XmlElement xelmOrderLineNode = xdocRequest.CreateElement(query);
+                XmlElement xelmOrderLineNode = xdocRequest.CreateElement(groupLineName);
                 xelmInvoiceNode.AppendChild(xelmOrderLineNode);
                 if (!addIt)
                 {
@@ -355,7 +355,7 @@ namespace DALROTIX.Quick
             else
             {
 				// Add INDIVIDUAL ITEM
-				XmlElement xelmOrderLineNode = xdocRequest.CreateElement(part_of_query);
+				XmlElement xelmOrderLineNode = xdocRequest.CreateElement(lineName);
 				xelmInvoiceNode.AppendChild(xelmOrderLineNode);
 
 				if (!addIt)
@@ -917,7 +917,7 @@ namespace DALROTIX.Quick
 		private bool AddOrUpdate(bool addIt, bool doDetails, bool fromSalesOrder, out string message)
 		{
 			double actualVersionNo;
-			XmlDocument responseDocument;
+			XmlDocument xdocRequest;
 			XmlElement xelmOrder;
 			XmlDocument xdocResult;
 			XmlNodeList nodelist;
@@ -942,7 +942,7 @@ namespace DALROTIX.Quick
 			{
                 try
                 {
-				    responseDocument = localSession.MakeRequest(requestType, addType, out xelmOrder);
+				    xdocRequest = localSession.MakeRequest(requestType, addType, out xelmOrder);
     			
 				    if (addIt)
 				    {
@@ -958,7 +958,7 @@ namespace DALROTIX.Quick
 				    }
 				    else
 				    {
-					    localSession.AppendRequest(responseDocument, xelmOrder, "TxnID", ID);
+					    localSession.AppendRequest(xdocRequest, xelmOrder, "TxnID", ID);
 
 					    // An update needs the edit sequence QuickBooks sent with the last read.
 					    // Without it the request is not sent, and the method returns false.
@@ -968,57 +968,57 @@ namespace DALROTIX.Quick
 						    return false;
 					    }
 
-					    localSession.AppendRequest(responseDocument, xelmOrder, "EditSequence", fldEditSequence);
+					    localSession.AppendRequest(xdocRequest, xelmOrder, "EditSequence", fldEditSequence);
 				    }
 
-                    localSession.AppendRequest(responseDocument, xelmOrder, "CustomerRef", fldCustomer);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "ClassRef", fldClass);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "ARAccountRef", fldARAccount);
+                    localSession.AppendRequest(xdocRequest, xelmOrder, "CustomerRef", fldCustomer);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "ClassRef", fldClass);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "ARAccountRef", fldARAccount);
 
                     if (localSession.SupportedVersionNo >= 3)
-					    localSession.AppendRequest(responseDocument, xelmOrder, "TemplateRef", fldTemplate);
+					    localSession.AppendRequest(xdocRequest, xelmOrder, "TemplateRef", fldTemplate);
 
-				    localSession.AppendRequest(responseDocument, xelmOrder, "TxnDate", fldTxnDate);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "RefNumber", this.FullName);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "BillAddress", fldBillAddress);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "ShipAddress", fldShipAddress);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "IsPending", fldIsPending);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "PONumber", PONumber);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "TermsRef", fldTerms);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "DueDate", fldDueDate);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "SalesRepRef", fldSalesRep);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "FOB", FOB);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "ShipDate", fldShipDate);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "ShipMethodRef", fldShipMethod);
-
-				    if (localSession.IsUSA)
-					    localSession.AppendRequest(responseDocument, xelmOrder, "ItemSalesTaxRef", fldItemSalesTax);
-
-				    localSession.AppendRequest(responseDocument, xelmOrder, "Memo", fldMemo);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "CustomerMsgRef", fldCustomerMsg);
-				    localSession.AppendRequest(responseDocument, xelmOrder, "IsToBePrinted", fldIsToBePrinted);
-
-				    if (localSession.SupportedVersionNo >= 6)
-					    localSession.AppendRequest(responseDocument, xelmOrder, "IsToBeEmailed", fldIsToBeEmailed);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "TxnDate", fldTxnDate);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "RefNumber", this.FullName);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "BillAddress", fldBillAddress);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "ShipAddress", fldShipAddress);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "IsPending", fldIsPending);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "PONumber", PONumber);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "TermsRef", fldTerms);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "DueDate", fldDueDate);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "SalesRepRef", fldSalesRep);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "FOB", FOB);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "ShipDate", fldShipDate);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "ShipMethodRef", fldShipMethod);
 
 				    if (localSession.IsUSA)
-					    localSession.AppendRequest(responseDocument, xelmOrder, "CustomerSalesTaxCodeRef", fldCustomerSalesTaxCode);
+					    localSession.AppendRequest(xdocRequest, xelmOrder, "ItemSalesTaxRef", fldItemSalesTax);
+
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "Memo", fldMemo);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "CustomerMsgRef", fldCustomerMsg);
+				    localSession.AppendRequest(xdocRequest, xelmOrder, "IsToBePrinted", fldIsToBePrinted);
 
 				    if (localSession.SupportedVersionNo >= 6)
-					    localSession.AppendRequest(responseDocument, xelmOrder, "Other", fldOther);
+					    localSession.AppendRequest(xdocRequest, xelmOrder, "IsToBeEmailed", fldIsToBeEmailed);
+
+				    if (localSession.IsUSA)
+					    localSession.AppendRequest(xdocRequest, xelmOrder, "CustomerSalesTaxCodeRef", fldCustomerSalesTaxCode);
+
+				    if (localSession.SupportedVersionNo >= 6)
+					    localSession.AppendRequest(xdocRequest, xelmOrder, "Other", fldOther);
 
 					// Links to sales orders are sent only when the session passes version 6. The
 					// code assumes fldLinkToSO was set, either by AddFromSalesOrder(message, ids)
 					// or by AddLinks. Otherwise the foreach throws on a null array.
 					if (fromSalesOrder && localSession.VersionTest(6))
 						foreach(string id in fldLinkToSO)
-							localSession.AppendRequest(responseDocument, xelmOrder, "LinkToTxnID", id);
+							localSession.AppendRequest(xdocRequest, xelmOrder, "LinkToTxnID", id);
 
 				    if (doDetails)
-					    AddOrUpdateDetails(addIt, responseDocument, xelmOrder);
+					    AddOrUpdateDetails(addIt, xdocRequest, xelmOrder);
 
 				    if (! localSession.Response(
-					    responseDocument, 
+					    xdocRequest, 
 					    responseType, 
 					    this.FullName, 
 					    actualVersionNo, 

@@ -194,8 +194,8 @@ namespace DALROTIX.Quick
                     {
                         try
                         {
-                            OtherCharge newCustomer = new OtherCharge(xnlResponse[loop], localSession);
-                            retLst.Add(newCustomer.FullName, newCustomer);
+                            OtherCharge newCharge = new OtherCharge(xnlResponse[loop], localSession);
+                            retLst.Add(newCharge.FullName, newCharge);
                         }
                         catch (Exception e1)
                         {

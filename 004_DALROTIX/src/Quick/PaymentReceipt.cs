@@ -345,21 +345,21 @@ namespace DALROTIX.Quick
             XmlDocument responseDoc;
             XmlNodeList responseData;
             string objectOut;
-            string objectRs;
+            string addModTag;
             string resultName;
 
             if (addIt)
             {
                 version = 1.1;
                 objectOut = "ReceivePaymentAddRq";
-                objectRs = "ReceivePaymentAdd";
+                addModTag = "ReceivePaymentAdd";
                 resultName = "ReceivePaymentAddRs";
             }
             else
             {
                 version = 6.0;
                 objectOut = "ReceivePaymentModRq";
-                objectRs = "ReceivePaymentMod";
+                addModTag = "ReceivePaymentMod";
                 resultName = "ReceivePaymentModRs";
             }
 
@@ -368,7 +368,7 @@ namespace DALROTIX.Quick
 
             try
             {
-                xdocRequest = localSession.MakeRequest(objectOut, objectRs, out xelmRequest);
+                xdocRequest = localSession.MakeRequest(objectOut, addModTag, out xelmRequest);
                 if (addIt)
                 {
                     // Blanks are turned off only while an add request is being built. The finally
@@ -431,18 +431,18 @@ namespace DALROTIX.Quick
             }
             catch (DALROTIXException e)
             {
-                string beef = string.Format("Cannot add/update payment receipt: {0}, {1}", FullName, e.Message);
+                string errMsg = string.Format("Cannot add/update payment receipt: {0}, {1}", FullName, e.Message);
                 DALROTIXInfo.CurrentLogger.logCritical(e.Message);
                 // Errors are rethrown as DALROTIXException, with code 3700 when the original is a
                 // DALROTIXException and 3701 otherwise, and the payment name is added to the
                 // message.
-                throw new DALROTIXException(this, 3700, beef, e.StatusCode, e.SourceDocument, e.ResultDocument, e);
+                throw new DALROTIXException(this, 3700, errMsg, e.StatusCode, e.SourceDocument, e.ResultDocument, e);
             }
             catch (Exception e)
             {
-                string beef = string.Format("Cannot add/update payment receipt: {0}, {1}", FullName, e.Message);
+                string errMsg = string.Format("Cannot add/update payment receipt: {0}, {1}", FullName, e.Message);
                 DALROTIXInfo.CurrentLogger.logCritical(e.Message);
-                throw new DALROTIXException(this, 3701, beef, e);
+                throw new DALROTIXException(this, 3701, errMsg, e);
             }
             finally
             {

@@ -24,7 +24,7 @@ namespace DALROTIX.Quick
         {
             SortedList<string, ItemValuation> returnValue = new SortedList<string, ItemValuation>();
 
-            string colType;
+            string rowType;
 
             // A column that the report lacks keeps index 0, which can then match a real column 0
             // in the else-if chain below.
@@ -119,18 +119,18 @@ namespace DALROTIX.Quick
             if (!dataList[0].HasChildNodes)
                 return returnValue;
 
-            XmlNodeList toxicNodeList = dataList[0].ChildNodes;
-            foreach (XmlNode toxicNode in toxicNodeList)
+            XmlNodeList reportDataNodes = dataList[0].ChildNodes;
+            foreach (XmlNode reportDataNode in reportDataNodes)
             {
-                if (toxicNode.Name.Equals("DataRow"))
+                if (reportDataNode.Name.Equals("DataRow"))
                 {
-                    if (toxicNode.HasChildNodes)
+                    if (reportDataNode.HasChildNodes)
                     {
                         // Each DataRow builds one item; RowData supplies the name and ColData the
                         // values.
                         ItemValuation infoItem = new ItemValuation();
 
-                        XmlNodeList infoList = toxicNode.ChildNodes;
+                        XmlNodeList infoList = reportDataNode.ChildNodes;
                         foreach (XmlNode info in infoList)
                         {
                             // A malformed cell is logged and skipped so the rest of the row still
@@ -141,10 +141,10 @@ namespace DALROTIX.Quick
                                 if (info.Name.Equals("RowData"))
                                 {
                                     //Check for row type of item element
-                                    colType = attList.GetNamedItem("rowType").Value;
+                                    rowType = attList.GetNamedItem("rowType").Value;
                                     // Only rows of type item get a name, so rows of other types
                                     // fail the blank check below and are dropped.
-                                    if (colType == "item")
+                                    if (rowType == "item")
                                     {
                                         //Set item name
                                         infoItem.ItemName = attList.GetNamedItem("value").Value;

@@ -247,7 +247,7 @@ namespace DALROTIX.Quick
 
 		bool AddOrUpdate(bool addIt, bool doDetails, out string message)
 		{
-			XmlDocument xdocResponse;
+			XmlDocument xdocRequest;
 			XmlElement xelmParent;
 			XmlDocument xdocResult;
 			XmlNodeList xnodelistResult;
@@ -271,7 +271,7 @@ namespace DALROTIX.Quick
 			}
 			try
 			{
-				xdocResponse = localSession.MakeRequest(rqElementName, addModTag, out xelmParent);
+				xdocRequest = localSession.MakeRequest(rqElementName, addModTag, out xelmParent);
 				if (addIt == true)
 				{
 					localSession.AllowBlanks = false;
@@ -285,7 +285,7 @@ namespace DALROTIX.Quick
 				else
 				{
 					// For the modification
-					localSession.AppendRequest(xdocResponse, xelmParent, "TxnID", ID);
+					localSession.AppendRequest(xdocRequest, xelmParent, "TxnID", ID);
 					// A modify request needs the EditSequence from the last read, so an order that
 					// was never read in cannot be updated and the method returns false with a
 					// message.
@@ -294,57 +294,57 @@ namespace DALROTIX.Quick
 						message = "Cannot update: EditSequence is blank for " + FullName;
 						return false;
 					}
-					localSession.AppendRequest(xdocResponse, xelmParent, "EditSequence", fldEditSequence);
+					localSession.AppendRequest(xdocRequest, xelmParent, "EditSequence", fldEditSequence);
 				}
-				localSession.AppendRequest(xdocResponse, xelmParent, "CustomerRef", fldCustomer);
-				localSession.AppendRequest(xdocResponse, xelmParent, "ClassRef", fldClass);
-				localSession.AppendRequest(xdocResponse, xelmParent, "TemplateRef", fldTemplate);
-				localSession.AppendRequest(xdocResponse, xelmParent, "TxnDate", fldTxnDate);
-				localSession.AppendRequest(xdocResponse, xelmParent, "RefNumber", FullName);
-				localSession.AppendRequest(xdocResponse, xelmParent, "BillAddress", fldBillAddress);
-				localSession.AppendRequest(xdocResponse, xelmParent, "ShipAddress", fldShipAddress);
-				localSession.AppendRequest(xdocResponse, xelmParent, "PONumber", fldPONumber);
-				localSession.AppendRequest(xdocResponse, xelmParent, "TermsRef", fldTerms);
-				localSession.AppendRequest(xdocResponse, xelmParent, "DueDate", fldDueDate);
-				localSession.AppendRequest(xdocResponse, xelmParent, "SalesRepRef", fldSalesRep);
+				localSession.AppendRequest(xdocRequest, xelmParent, "CustomerRef", fldCustomer);
+				localSession.AppendRequest(xdocRequest, xelmParent, "ClassRef", fldClass);
+				localSession.AppendRequest(xdocRequest, xelmParent, "TemplateRef", fldTemplate);
+				localSession.AppendRequest(xdocRequest, xelmParent, "TxnDate", fldTxnDate);
+				localSession.AppendRequest(xdocRequest, xelmParent, "RefNumber", FullName);
+				localSession.AppendRequest(xdocRequest, xelmParent, "BillAddress", fldBillAddress);
+				localSession.AppendRequest(xdocRequest, xelmParent, "ShipAddress", fldShipAddress);
+				localSession.AppendRequest(xdocRequest, xelmParent, "PONumber", fldPONumber);
+				localSession.AppendRequest(xdocRequest, xelmParent, "TermsRef", fldTerms);
+				localSession.AppendRequest(xdocRequest, xelmParent, "DueDate", fldDueDate);
+				localSession.AppendRequest(xdocRequest, xelmParent, "SalesRepRef", fldSalesRep);
 				
-				localSession.AppendRequest(xdocResponse, xelmParent, "FOB", FOB);
-				localSession.AppendRequest(xdocResponse, xelmParent, "ShipDate", fldShipDate);
+				localSession.AppendRequest(xdocRequest, xelmParent, "FOB", FOB);
+				localSession.AppendRequest(xdocRequest, xelmParent, "ShipDate", fldShipDate);
 
-				localSession.AppendRequest(xdocResponse, xelmParent, "ShipMethodRef", fldShipMethod);
+				localSession.AppendRequest(xdocRequest, xelmParent, "ShipMethodRef", fldShipMethod);
 				// IsManuallyClosed is sent only while the order is not fully invoiced.
 				if (fldIsFullyInvoiced == false)
 				{
-					localSession.AppendRequest(xdocResponse, xelmParent, "IsManuallyClosed", fldIsManuallyClosed);
+					localSession.AppendRequest(xdocRequest, xelmParent, "IsManuallyClosed", fldIsManuallyClosed);
 				}
 				
-				localSession.AppendRequest(xdocResponse, xelmParent, "Memo", fldMemo);
-				localSession.AppendRequest(xdocResponse, xelmParent, "CustomerMsgRef", fldCustomerMsg);
-				localSession.AppendRequest(xdocResponse, xelmParent, "IsToBePrinted", fldIsToBePrinted);
+				localSession.AppendRequest(xdocRequest, xelmParent, "Memo", fldMemo);
+				localSession.AppendRequest(xdocRequest, xelmParent, "CustomerMsgRef", fldCustomerMsg);
+				localSession.AppendRequest(xdocRequest, xelmParent, "IsToBePrinted", fldIsToBePrinted);
 				// IsToBeEmailed and Other are added only when the session supports request version
 				// 6.0 or later.
 				if (localSession.SupportedVersionNo >= 6.0)
 				{
-					localSession.AppendRequest(xdocResponse, xelmParent, "IsToBeEmailed", fldIsToBeEmailed);
+					localSession.AppendRequest(xdocRequest, xelmParent, "IsToBeEmailed", fldIsToBeEmailed);
 				}
 				// The customer sales tax code is sent only for a USA company file.
 				if (localSession.IsUSA == true)
 				{
-					localSession.AppendRequest(xdocResponse, xelmParent, "CustomerSalesTaxCodeRef", fldCustomerSalesTaxCode);
+					localSession.AppendRequest(xdocRequest, xelmParent, "CustomerSalesTaxCodeRef", fldCustomerSalesTaxCode);
 				}
 				if (localSession.SupportedVersionNo >= 6.0)
 				{
-					localSession.AppendRequest(xdocResponse, xelmParent, "Other", fldOther);
+					localSession.AppendRequest(xdocRequest, xelmParent, "Other", fldOther);
 				}
 				// Details
 				if (doDetails == true)
 				{
-					AddOrUpdateDetails(addIt, xdocResponse, xelmParent);
+					AddOrUpdateDetails(addIt, xdocRequest, xelmParent);
 				}
 			
 				// The response is checked against minimum version 3.0, which is higher than the
 				// 2.0 used for queries.
-				if (localSession.Response(xdocResponse, rsElementName, this.FullName, minVersion, out xdocResult, out xnodelistResult, out message) == false)
+				if (localSession.Response(xdocRequest, rsElementName, this.FullName, minVersion, out xdocResult, out xnodelistResult, out message) == false)
 				{
 					return false;
 				}

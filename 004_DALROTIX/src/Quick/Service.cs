@@ -202,10 +202,10 @@ namespace DALROTIX.Quick
 		protected override XmlNodeList Query(params Filter[] inFilter)
 		{
 			// Canadian sessions call the base query with version 3.0 instead of 2.0.
-			double newerVersion = 2.0;
+			double minVersion = 2.0;
 			if (localSession.IsCanada)
-				newerVersion = 3.0;
-			XmlNodeList response = base.Query(newerVersion, inFilter);
+				minVersion = 3.0;
+			XmlNodeList response = base.Query(minVersion, inFilter);
 			return response;
 		}
 	}

@@ -109,16 +109,16 @@ namespace DALROTIX.Quick
             XmlNodeList nodeList = Query(inFilter);
             if (nodeList != null)
             {
-                SubTotal[] accounts = new SubTotal[nodeList.Count];
+                SubTotal[] subTotals = new SubTotal[nodeList.Count];
                 for (int i = 0; i < nodeList.Count; i++)
                 {
                     try
                     {
-                        accounts[i] = new SubTotal(nodeList[i], localSession);
+                        subTotals[i] = new SubTotal(nodeList[i], localSession);
                     }
                     catch { }
                 }
-                return accounts;
+                return subTotals;
             }
             return null;
             }
