@@ -43,9 +43,7 @@ namespace DALROTIX
     override protected DALROTIXReportBase GetReport(string inprefix,
                           DALROTIXParmBase inparm)
     {
-      DALROTIXReportExpress ar = new DALROTIXReportExpress(inprefix , inparm);
-
-      return ar;
+      return new DALROTIXReportExpress(inprefix, inparm);
     }
 
     #endregion

@@ -319,8 +319,7 @@ namespace DALROTIX
 			{
 				parmlet1.ExcelFileName = "results" + saveName + ".xls";
 			}
-			ParmletWindow[] allParmlets = new ParmletWindow[] {parmlet1};
-			SetParmlet(allParmlets);
+			SetParmlet(parmlet1);
 
 			this.EnableActivity = true;
 			

@@ -199,8 +199,7 @@ namespace DALROTIX
             }
             catch (Exception ex)
             {
-                DALROTIXException cre = new DALROTIXException(this, (int)enCreExceptionID.CreateNewParameterFileFailed, "Cannot Open/Create a parameter file", ex);
-                throw cre;
+                throw new DALROTIXException(this, (int)enCreExceptionID.CreateNewParameterFileFailed, "Cannot Open/Create a parameter file", ex);
             }
         }
         /// <summary>
@@ -507,8 +506,7 @@ namespace DALROTIX
             }
             string strPath = string.Format("/{0}/{1}", primary, elemname);
             // Root-relative path, so only direct children of the root are searched.
-            XmlNodeList nodes = docData.SelectNodes(strPath);
-            return nodes;			
+            return docData.SelectNodes(strPath);			
         }
 
         /// <summary>

@@ -332,9 +332,7 @@ namespace DALROTIX
 
             protected override XmlNodeList Query(params Filter[] inFilter)
             {
-                XmlNodeList NodeList = Query(Account.MinLevel(), inFilter);
-
-                return NodeList;
+                return Query(Account.MinLevel(), inFilter);
             }
 
             public override string ClassName()

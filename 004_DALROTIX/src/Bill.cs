@@ -529,8 +529,7 @@ namespace DALROTIX
 
                         if (nodeList.Count > 1)
                         {
-                            string mesg = "More than 1 child node";
-                            DALROTIXInfo.CurrentLogger.logInfo(mesg);
+                            DALROTIXInfo.CurrentLogger.logInfo("More than 1 child node");
                         }
 
 
@@ -647,8 +646,7 @@ namespace DALROTIX
                         // bill with no item lines adds no rows.
                         foreach (Bill sourceReceipt in sourceBills)
                         {
-                            List<BillDetail> details = sourceReceipt.ItemLines;
-                            foreach (BillDetail sourceDetail in details)
+                            foreach (BillDetail sourceDetail in sourceReceipt.ItemLines)
                             {
                                 DALROTIXQuickItemReceipt.ItemReceiptDataRow receiptRow = ReceiptRow(dsData, sourceReceipt, sourceDetail);
                                 dsData.ItemReceiptData.Rows.Add(receiptRow);

@@ -312,9 +312,7 @@ namespace DALROTIX
             get
             {
                 // Goes through InternalData, so reading Table may trigger a load first.
-                DALROTIXQuickInvoice dsQI = (DALROTIXQuickInvoice)this.InternalData;
-
-                return dsQI.CustData;
+                return Data.CustData;
             }
         }
 
@@ -468,7 +466,7 @@ namespace DALROTIX
             DevExpress.Xpo.XPCollection col;
             col = new DevExpress.Xpo.XPCollection(typeof(XPOBOMDetail), op);
             foreach (XPOBOMDetail wbom in col)
-                theBOM.Add((int)wbom.Sequence, wbom);
+                theBOM.Add(wbom.Sequence, wbom);
 
             return theBOM;
         }

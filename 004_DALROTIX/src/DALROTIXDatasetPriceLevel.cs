@@ -31,8 +31,7 @@ namespace DALROTIX
         }
         protected override void LoadData()
         {
-            dtaPriceLevel myTable = workPriceLevel.DataList(_currentType);
-            data = myTable;
+            data = workPriceLevel.DataList(_currentType);
             // The name list is not filtered by type, unlike the data table.
             list = workPriceLevel.NameList();
         }

@@ -74,8 +74,7 @@ namespace DALROTIX
                         // ignored.
                         if (custMaps[i].OptionType == DALROTIX.Quick.enQParmUserType.Item)
                         {
-                            object thisCustProp = custMaps[i].mapClassification();
-                            string thisValue = this.getField((FieldMap)thisCustProp);
+                            string thisValue = this.getField(custMaps[i].mapClassification());
                             string thisColumn = custMaps[i].OptionValue;
 
                             masterRow[thisColumn] = thisValue;
@@ -122,8 +121,7 @@ namespace DALROTIX
         {
             // Each level gets a new Explosion that shares dsTreeData, which keeps every component
             // row in one dataset.
-            Explosion comp = new Explosion(compItem, dsTreeData);
-            return comp;
+            return new Explosion(compItem, dsTreeData);
         }
 
         protected override void ExplodeWorkLevel(string mainAssyName, DALROTIX.Quick.BOMComponent comp, double QtyRequired, double QtyToBuild, bool fullLevel, int level)
@@ -138,8 +136,7 @@ namespace DALROTIX
                     {
                         if (custMaps[i].OptionType == DALROTIX.Quick.enQParmUserType.Item)
                         {
-                            object thisCustProp = custMaps[i].mapClassification();
-                            string thisValue = comp.ComponentItem.getField((FieldMap)thisCustProp);
+                            string thisValue = comp.ComponentItem.getField(custMaps[i].mapClassification());
                             string thisColumn = custMaps[i].OptionValue;
 
                             dataRow[thisColumn] = thisValue;

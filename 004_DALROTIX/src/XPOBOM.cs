@@ -103,8 +103,6 @@ namespace DALROTIX
         /// <param name="workAssy">The Assembly object to access</param>
         public static XPOBOM GetBOM(Assembly workAssy)
         {
-            XPOBOM aRow;
-
             XPCollection xlist;
 
             // Returns null when setup has not succeeded, so callers must handle null.
@@ -115,10 +113,8 @@ namespace DALROTIX
             // With no session given, the collection reads through the default data layer that
             // dbSetup set.
             xlist = new XPCollection(typeof(XPOBOM), filter);
-            int max = xlist.Count;
-            if (max < 1) return null;
-            aRow = xlist[0] as XPOBOM;
-            return aRow;
+            if (xlist.Count < 1) return null;
+            return xlist[0] as XPOBOM;
         }
     }
 }

@@ -117,9 +117,7 @@ namespace DALROTIX
             InitializeComponent();
 
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(Dalbelio));
-            System.Drawing.Icon ico;
-            ico = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            DALROTIXFormControl.SetIcon(ico);
+            DALROTIXFormControl.SetIcon((System.Drawing.Icon)resources.GetObject("$this.Icon"));
         }
 
         protected override void Dispose(bool disposing)
@@ -925,8 +923,8 @@ namespace DALROTIX
             // The order grid and the item grid each keep their layout under their own key in the
             // user parameters.
             base.SetParmlet(new ParmletGridAdv[] {
-                new ParmletGridAdv("DalbelioOrder",(DALROTIXParmUser) companyParm.ApplicationParm,dgOrders,this,gridViewOrders),
-                new ParmletGridAdv("DalbelioItem",(DALROTIXParmUser) companyParm.ApplicationParm,null,null,gridViewItems)
+                new ParmletGridAdv("DalbelioOrder",companyParm.ApplicationParm,dgOrders,this,gridViewOrders),
+                new ParmletGridAdv("DalbelioItem",companyParm.ApplicationParm,null,null,gridViewItems)
             });
 
 

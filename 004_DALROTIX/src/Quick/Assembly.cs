@@ -595,7 +595,7 @@ namespace DALROTIX.Quick
           {
             if (q.OptionType == enQParmUserType.Item)
             {
-              string useValue = this.getField((FieldMap)(q.mapClassification()));
+              string useValue = this.getField(q.mapClassification());
               string useName = q.OptionValue;
               newAssy[useName] = useValue;
             }
@@ -842,7 +842,7 @@ namespace DALROTIX.Quick
             {
               if (q.OptionType == enQParmUserType.Item)
               {
-                string useValue = comp.ComponentItem.getField((FieldMap)(q.mapClassification()));
+                string useValue = comp.ComponentItem.getField(q.mapClassification());
                 string useName = q.OptionValue;
                 newRow[useName] = useValue;
               }

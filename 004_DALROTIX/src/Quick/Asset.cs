@@ -120,8 +120,7 @@ namespace DALROTIX.Quick
         {
             // Base-class factory hook, so generic code creates an Asset for each fixed-asset
             // response node.
-            Asset Asset = new Asset(inData, localSession);
-            return Asset;
+            return new Asset(inData, localSession);
         }
 
         //
@@ -139,7 +138,7 @@ namespace DALROTIX.Quick
             // Add and modify are both sent at version 3; only the request, element and response
             // names differ.
             if (addIt)
-                return base.ItemAddUpdate(addIt, (double) 3, "ItemFixedAssetAddRq", "ItemFixedAssetAdd", "ItemFixedAssetAddRs", "ItemFixedAssetRet", out message);
+                return base.ItemAddUpdate(addIt, 3.0, "ItemFixedAssetAddRq", "ItemFixedAssetAdd", "ItemFixedAssetAddRs", "ItemFixedAssetRet", out message);
             else
                 return base.ItemAddUpdate(addIt, 3.0, "ItemFixedAssetModRq", "ItemFixedAssetMod", "ItemFixedAssetModRs", "ItemFixedAssetRet", out message);
         }

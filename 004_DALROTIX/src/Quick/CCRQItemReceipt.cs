@@ -323,7 +323,7 @@ namespace DALROTIX.Quick
             {
                 ItemReceipt[] list;
                 // A null result gives an empty dataset rather than an error.
-                list = (ItemReceipt[])List(qryFilter);
+                list = List(qryFilter);
                 if (list != null)
                 {
                     ItemReceiptDetail[] sublines;
@@ -360,7 +360,7 @@ namespace DALROTIX.Quick
         {
             DALROTIXQuickItemReceipt.ItemReceiptDataRow aRow;
 
-            aRow = (DALROTIXQuickItemReceipt.ItemReceiptDataRow)dsData.ItemReceiptData.NewItemReceiptDataRow();
+            aRow = dsData.ItemReceiptData.NewItemReceiptDataRow();
             aRow.TxnID = sourceReceipt.ID;
             aRow.TxnNumber = sourceReceipt.TxnNumber;
             aRow.Vendor = sourceReceipt.Vendor;

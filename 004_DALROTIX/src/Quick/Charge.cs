@@ -51,18 +51,18 @@ namespace DALROTIX.Quick
     /// Reference setters change only FullName of the stored reference, so a ListID already read
     /// stays with it.
     /// </summary>
-    public string Customer { get { return fldCustomer.FullName; } set { fldCustomer.FullName = (string)maxString(value, 209); } }
+    public string Customer { get { return fldCustomer.FullName; } set { fldCustomer.FullName = maxString(value, 209); } }
     public DateTime TxnDate { get { return fldTxnDate; } set { fldTxnDate = value; } }
     public string Item { get { return fldItem.FullName; } set { fldItem.FullName = value; } }
     public Double Quantity { get { return fldQuantity; } set { fldQuantity = value; } }
     public Double Rate { get { return fldRate; } set { fldRate = value; } }
     public Double Amount { get { return fldAmount; } set { fldAmount = value; } }
-    public string Description { get { return fldDescription; } set { fldDescription = (string)maxString(value, 4095); } }
-    public string ARAccount { get { return fldARAccount.FullName; } set { fldARAccount.FullName = (string)maxString(value, 159); } }
-    public string Class { get { return fldClass.FullName; } set { fldClass.FullName = (string)maxString(value, 159); } }
+    public string Description { get { return fldDescription; } set { fldDescription = maxString(value, 4095); } }
+    public string ARAccount { get { return fldARAccount.FullName; } set { fldARAccount.FullName = maxString(value, 159); } }
+    public string Class { get { return fldClass.FullName; } set { fldClass.FullName = maxString(value, 159); } }
     public DateTime BilledDate { get { return fldBilledDate; } set { fldBilledDate = value; } }
     public DateTime DueDate { get { return fldDueDate; } set { fldDueDate = value; } }
-    public string Override { get { return fldOverride.FullName; } set { fldOverride.FullName = (string)maxString(value, 159); } }
+    public string Override { get { return fldOverride.FullName; } set { fldOverride.FullName = maxString(value, 159); } }
     #region QXML
     protected override string QueryRequest() { return "ChargeQueryRq"; }
     protected override string QueryResponse() { return "ChargeQueryRs"; }

@@ -59,7 +59,7 @@ namespace DALROTIX.Quick
       get { return fldLegalCompanyName; }
       // maxString caps the text before it is stored, so a longer name is cut at 59 characters
       // rather than rejected.
-      set { fldLegalCompanyName = (string)maxString(value, 59); }
+      set { fldLegalCompanyName = maxString(value, 59); }
     }
 
     public Address CompanyAddress
@@ -83,25 +83,25 @@ namespace DALROTIX.Quick
     public string Phone
     {
       get { return fldPhone; }
-      set { fldPhone = (string)maxString(value, 51); }
+      set { fldPhone = maxString(value, 51); }
     }
 
     public string Fax
     {
       get { return fldFax; }
-      set { fldFax = (string)maxString(value, 51); }
+      set { fldFax = maxString(value, 51); }
     }
 
     public string Email
     {
       get { return fldEmail; }
-      set { fldEmail = (string)maxString(value, 1023); }
+      set { fldEmail = maxString(value, 1023); }
     }
 
     public string CompanyWebSite
     {
       get { return fldCompanyWebSite; }
-      set { fldCompanyWebSite = (string)maxString(value, 128); }
+      set { fldCompanyWebSite = maxString(value, 128); }
     }
 
     /// <summary>
@@ -120,19 +120,19 @@ namespace DALROTIX.Quick
     public string CompanyType
     {
       get { return fldCompanyType; }
-      set { fldCompanyType = (string)maxString(value, 255); }
+      set { fldCompanyType = maxString(value, 255); }
     }
 
     public string EIN
     {
       get { return fldEIN; }
-      set { fldEIN = (string)maxString(value, 20); }
+      set { fldEIN = maxString(value, 20); }
     }
 
     public string SSN
     {
       get { return fldSSN; }
-      set { fldSSN = (string)maxString(value, 11); }
+      set { fldSSN = maxString(value, 11); }
     }
 
     #region Record
@@ -276,8 +276,7 @@ namespace DALROTIX.Quick
           else if (child.Name.Equals("DataExtRet"))
           {
             // Company extensions are built with the company's ID as parent and no line ID.
-            DataExtTransaction that = new DataExtTransaction(child, this.ObjectType(), this.ID, "");
-            this.dataExtensions.Add(that);
+            this.dataExtensions.Add(new DataExtTransaction(child, this.ObjectType(), this.ID, ""));
           }
         }
         catch (Exception e)
@@ -321,12 +320,9 @@ namespace DALROTIX.Quick
       return this.CurrentSession.VersionTest(MinLevel());
     }
 
-    /// <summary>
-    /// The float literal 1.0f converts exactly, so this returns 1.0.
-    /// </summary>
     public static double MinLevel()
     {
-      return (double)1.0f;
+      return 1.0;
     }
     #endregion
 

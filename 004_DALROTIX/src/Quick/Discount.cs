@@ -120,8 +120,7 @@ namespace DALROTIX.Quick
         }
         protected override Item GetItem(System.Xml.XmlNode inData, Session localSession)
         {
-            Discount salesAccount = new Discount(inData, localSession);
-            return salesAccount;
+            return new Discount(inData, localSession);
         }
         protected override bool AddOrUpdate(bool addIt, out string message)
         {

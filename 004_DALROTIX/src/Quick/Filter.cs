@@ -319,8 +319,7 @@ namespace DALROTIX.Quick
                // A guid filter with no guid writes nothing and only logs the problem.
                if (Guid == null)
                {
-                  string filtX = "Filter is guid type, no guid assigned";
-                  DALROTIXInfo.CurrentLogger.logError(filtX);
+                  DALROTIXInfo.CurrentLogger.logError("Filter is guid type, no guid assigned");
                   break;
                }
                inSession.AppendRequest(xdocRequest, xelmRequest, "OwnerID", Guid.ToString());

@@ -159,9 +159,9 @@ namespace DALROTIX.Quick
 			// Add requests use the value 2 and Mod requests use 3, passed to ItemAddUpdate as its
 			// second argument; both read the reply from an ItemGroupRet node.
 			if (addIt)
-				return ItemAddUpdate (addIt, (double)2, "ItemGroupAddRq", "ItemGroupAdd", "ItemGroupAddRs", "ItemGroupRet", out message);
+				return ItemAddUpdate (addIt, 2.0, "ItemGroupAddRq", "ItemGroupAdd", "ItemGroupAddRs", "ItemGroupRet", out message);
 
-			return ItemAddUpdate (addIt, (double) 3, "ItemGroupModRq", "ItemGroupMod", "ItemGroupModRs", "ItemGroupRet", out message);
+			return ItemAddUpdate (addIt, 3.0, "ItemGroupModRq", "ItemGroupMod", "ItemGroupModRs", "ItemGroupRet", out message);
 		}
 
 		protected override void ItemAddUpdateRest(bool addIt, XmlDocument xdocRequest, XmlElement xelmRequest)
@@ -245,7 +245,7 @@ namespace DALROTIX.Quick
 			// The query value is 3 when the session reports Canada, and 2 otherwise.
 			double version = 2;
 			if (localSession.IsCanada)
-				version = (double) 3;
+				version = 3;
 			XmlNodeList result = Query(version, inFilter);
 			return result;
 		}

@@ -253,9 +253,9 @@ namespace DALROTIX.Quick
              // Adds are sent at version 2 and modifications at 2.1; the request, element, response
              // and return names must match the chosen operation.
              if (addIt)
-                return base.ItemAddUpdate(addIt, (double) 2, "ItemInventoryAddRq", "ItemInventoryAdd", "ItemInventoryAddRs", "ItemInventoryRet", out message);
+                return base.ItemAddUpdate(addIt, 2.0, "ItemInventoryAddRq", "ItemInventoryAdd", "ItemInventoryAddRs", "ItemInventoryRet", out message);
             else
-                return base.ItemAddUpdate(addIt, (double) 2.1, "ItemInventoryModRq", "ItemInventoryMod", "ItemInventoryModRs", "ItemInventoryRet", out message);
+                return base.ItemAddUpdate(addIt, 2.1, "ItemInventoryModRq", "ItemInventoryMod", "ItemInventoryModRs", "ItemInventoryRet", out message);
        }
 
         /// <summary>

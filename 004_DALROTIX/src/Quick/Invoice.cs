@@ -271,7 +271,7 @@ namespace DALROTIX.Quick
 			}
 			catch (Exception ex)
 			{
-                ((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical(ex.Message);
+                DALROTIXInfo.CurrentLogger.logCritical(ex.Message);
 			}
 		}
 
@@ -665,7 +665,7 @@ namespace DALROTIX.Quick
                     }
 		            catch (Exception e)
 		            {
-		                ((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical(e.Message);
+		                DALROTIXInfo.CurrentLogger.logCritical(e.Message);
 		            }
 				}
 				else
@@ -736,7 +736,7 @@ namespace DALROTIX.Quick
 			}
 			catch (Exception ex)
 			{
-                ((BaseLogger)DALROTIXInfo.CurrentLogger).logError(ex.Message);
+                DALROTIXInfo.CurrentLogger.logError(ex.Message);
 			}
 		}
 		#endregion
@@ -837,7 +837,7 @@ namespace DALROTIX.Quick
 			}
 			catch (Exception e)
 			{
-                ((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical(e.Message);
+                DALROTIXInfo.CurrentLogger.logCritical(e.Message);
 				throw new DALROTIXException(this, 3020, "Cannot create a list of invoices", e);
 			}
 		}
@@ -1030,13 +1030,13 @@ namespace DALROTIX.Quick
                 catch (DALROTIXException e)
                 {
 						string m = String.Format("Cannot add/update invoice: {0}, {1}", this.FullName, e.Message);
-                        ((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical(m);
+                        DALROTIXInfo.CurrentLogger.logCritical(m);
     	                throw new DALROTIXException (this, 3021, m, e.StatusCode, e.SourceDocument, e.ResultDocument, e);
                 }
                 catch (Exception e)
                 {
 						string m = String.Format("Cannot add/update invoice: {0}, {1}", this.FullName, e.Message);
-                        ((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical(m);
+                        DALROTIXInfo.CurrentLogger.logCritical(m);
 	                    throw new DALROTIXException (this, 3022, m, e);
                 }
                 finally
@@ -1056,7 +1056,7 @@ namespace DALROTIX.Quick
 						if (nodelist.Count > 1)
 						{
 							string more = "More than 1 child node";
-							((BaseLogger)DALROTIXInfo.CurrentLogger).logInfo(more);
+							DALROTIXInfo.CurrentLogger.logInfo(more);
 						}
 						TransferIn(xnodeRet);
 					}
@@ -1064,7 +1064,7 @@ namespace DALROTIX.Quick
 				catch (Exception e)
 				{
 					string msg = "Cannot add/update invoice " + this.FullName;
-                    ((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical(msg + " : " + e.Message);
+                    DALROTIXInfo.CurrentLogger.logCritical(msg + " : " + e.Message);
 					throw new DALROTIXException (this, 3023, msg, e);
 				}
 
@@ -1126,7 +1126,7 @@ namespace DALROTIX.Quick
 
             if (DetailLines == null)
             {
-				((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical("Invoice SortDetails has null DetailLines");
+				DALROTIXInfo.CurrentLogger.logCritical("Invoice SortDetails has null DetailLines");
                 return;
             }
 
@@ -1254,14 +1254,14 @@ namespace DALROTIX.Quick
                         }
                         catch (Exception e)
                         {
-                             ((BaseLogger)DALROTIXInfo.CurrentLogger).logError(e.Message);
+                             DALROTIXInfo.CurrentLogger.logError(e.Message);
                         }
                     }
                 }
             }
             catch (Exception e)
             {
-                 ((BaseLogger)DALROTIXInfo.CurrentLogger).logCritical(e.Message);
+                 DALROTIXInfo.CurrentLogger.logCritical(e.Message);
             }
 
             return startingList;

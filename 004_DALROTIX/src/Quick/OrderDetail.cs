@@ -698,7 +698,7 @@ namespace DALROTIX.Quick
 						try {
 							if (temp.OptionType == enQParmUserType.Detail) {
 								string fieldValue;
-								fieldValue = this.getField((FieldMap)temp.mapClassification());
+								fieldValue = this.getField(temp.mapClassification());
 								// Each detail custom field fills two columns, one with the text
 								// and one with its numeric value.
 								tempDetailRow[temp.OptionValue] = fieldValue;

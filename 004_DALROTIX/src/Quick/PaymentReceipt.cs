@@ -456,8 +456,7 @@ namespace DALROTIX.Quick
                 // lines that were built locally.
                 if ((responseData.Count > 0) && responseData.Item(0).Name.Equals("ReceivePaymentRet"))
                 {
-                    XmlNode localDataNode = responseData.Item(0) as XmlNode;
-                    TransferIn(localDataNode);
+                    TransferIn(responseData.Item(0));
                 }
             }
             catch (Exception e)

@@ -53,10 +53,7 @@ namespace DALROTIX.Quick
             XmlNodeList nodes;
             try
             {
-                Filter[] filters = new Filter[1];
-                filters[0] = new Filter(enFilterType.FullName, inReference);
-                Filter[] inFilter = filters;
-                nodes = this.Query(inFilter);
+                nodes = this.Query(new Filter(enFilterType.FullName, inReference));
                 if (nodes == null)
                 {
                     found = false;
@@ -67,8 +64,7 @@ namespace DALROTIX.Quick
                 }
                 else
                 {
-                    XmlNode inData = nodes[0];
-                    this.TransferIn(inData);
+                    this.TransferIn(nodes[0]);
                     return true;
                 }
             }

@@ -71,8 +71,7 @@ namespace DALROTIX.Quick
         }
         protected override Item GetItem(System.Xml.XmlNode inData, Session localSession)
         {
-            SubTotal salesAccount = new SubTotal(inData, localSession);
-            return salesAccount;
+            return new SubTotal(inData, localSession);
         }
         protected override bool AddOrUpdate(bool addIt, out string message)
         {
