@@ -284,7 +284,7 @@ namespace DALROTIX.Quick
       out string transnumber)
     {
       // Building requires qbXML 5.0. Older sessions get false and a message instead of a request.
-      double OSR = 5.0;
+      double OSR = BuildAssembly.MinLevel();
       message = "";
       transnumber = "";
 
@@ -1148,7 +1148,7 @@ namespace DALROTIX.Quick
 
     public static bool CanBuild(Session inSession)
     {
-      double minVer = 5.0;
+      double minVer = BuildAssembly.MinLevel();
       return inSession.VersionTest(minVer);
     }
     /// <summary>

@@ -310,7 +310,7 @@ namespace DALROTIX.Quick
     /// </summary>
     public bool Build(bool AllowPending, out string message, out string transnumber)
     {
-      double dVersionRequest = 5.0;
+      double dVersionRequest = MinLevel();
       message = "";
       transnumber = "";
 
@@ -402,7 +402,7 @@ namespace DALROTIX.Quick
 
     public static bool CanBuild(Session inSession)
     {
-      return inSession.VersionTest(5.0);
+      return inSession.VersionTest(MinLevel());
     }
 
     // Public methods

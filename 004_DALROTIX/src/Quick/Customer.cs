@@ -767,7 +767,7 @@ namespace DALROTIX.Quick
 		{
 			// Canadian files need query version 2.0. Other files use 1.0, the value MinLevel
 			// returns.
-			double level = 1.0;
+			double level = MinLevel();
 			if (this.localSession.IsCanada)
 				level = 2.0;
 

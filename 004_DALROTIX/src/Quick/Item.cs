@@ -209,7 +209,7 @@ namespace DALROTIX.Quick
         protected override XmlNodeList Query(params Filter[] inFilter)
         {
             // Canadian files need version 3.0, like the item kinds.
-            double minLevel = 2.0;
+            double minLevel = MinLevel();
             if (localSession.IsCanada)
                 minLevel = 3.0;
             return Query(minLevel, inFilter);

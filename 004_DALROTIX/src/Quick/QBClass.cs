@@ -103,7 +103,7 @@ namespace DALROTIX.Quick
 
         protected override XmlNodeList Query(params Filter[] inFilter)
         {
-            XmlNodeList nodes = this.Query(1.0, inFilter);
+            XmlNodeList nodes = this.Query(MinLevel(), inFilter);
             return nodes;
         }
 

@@ -328,7 +328,7 @@ namespace DALROTIX.Quick
             try
             {
                 string message;
-                if (!inSession.Response(xDoc, "DataExtDefQueryRs", "Field Query", 2.0, out xRDoc, out xnlResponse, out message))
+                if (!inSession.Response(xDoc, "DataExtDefQueryRs", "Field Query", QuickField.MinLevel(), out xRDoc, out xnlResponse, out message))
                     return null;
             }
             catch (DALROTIXException xx)

@@ -455,7 +455,7 @@ namespace DALROTIX.Quick {
             try {
                 // The 3.0 minimum passes here because ok2go already proved an entry of at least
                 // 3.0, and supportedVersionNo was raised to at least that value.
-                if (Response(xdoc, "HostQueryRs", "Session Open", 3.0, out xdocResponse, out xnlist, out message)) {
+                if (Response(xdoc, "HostQueryRs", "Session Open", minimumVersionNo, out xdocResponse, out xnlist, out message)) {
                     // Host details are read only when the reply holds exactly one HostRet.
                     // Otherwise the defaults stay in place: Premier, single-user file mode, no
                     // automatic login.
