@@ -10,7 +10,7 @@ using Xunit;
 namespace Dalbelio.Tests
 {
     /// <summary>
-    /// The data layer (004_DALROTIX/src/Quick) on company files that each test writes, through the
+    /// The data layer (DALROTIX/Quick) on company files that each test writes, through the
     /// host stand-in: sessions are made as CCRQAppBase.SetSession makes them and opened on a file as
     /// CCRQOpenCompany does; each test closes its session.
     /// </summary>
