@@ -11,7 +11,7 @@ using Xunit;
 namespace Dalbelio.Tests
 {
     /// <summary>
-    /// Rules of the data layer (part 004) that need no host traffic: the request elements that
+    /// Rules of the data layer that need no host traffic: the request elements that
     /// Filter writes for the program's filter kinds, DALROTIXDate's periods, and CCRQParmCommon's
     /// company settings with their custom field slots. Requests are built on the first commit's
     /// SessionOther, the session that has no host.

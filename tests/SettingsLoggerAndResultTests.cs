@@ -8,15 +8,15 @@ using Xunit;
 namespace Dalbelio.Tests
 {
     /// <summary>Settings files: DALROTIXParmBase and the user settings DALROTIXParmUser.</summary>
-    public class Part003SettingsTests
+    public class SettingsTests
     {
-        public Part003SettingsTests() { TestEnv.Init(); }
+        public SettingsTests() { TestEnv.Init(); }
 
         /// <summary>Opens user settings under a name of their own in the user's settings folder,
         /// then removes the file and puts back the logger level that opening them changes.</summary>
         static void WithUserSettings(Action<string> test)
         {
-            string name = "Part003User" + Guid.NewGuid().ToString("N");
+            string name = "SettingsUser" + Guid.NewGuid().ToString("N");
             ENLogLevel before = DALROTIXInfo.CurrentLogger.LogLevel;
             try { test(name); }
             finally
@@ -114,14 +114,14 @@ namespace Dalbelio.Tests
     }
 
     /// <summary>The logger: BaseLogger, which the program makes as DALROTIXLogger.</summary>
-    public class Part003LoggerTests
+    public class LoggerTests
     {
-        public Part003LoggerTests() { TestEnv.Init(); }
+        public LoggerTests() { TestEnv.Init(); }
 
         /// <summary>A logger on a file of its own, as DALROTIXResult.SetLogger makes one; removed afterwards.</summary>
         static void WithLogger(ENLogLevel level, Action<BaseLogger> test)
         {
-            var log = new BaseLogger("Part003Log" + Guid.NewGuid().ToString("N"), level);
+            var log = new BaseLogger("LoggerLog" + Guid.NewGuid().ToString("N"), level);
             try { test(log); }
             finally
             {
@@ -147,7 +147,7 @@ namespace Dalbelio.Tests
                 logger.logAll(ENLogRequest.Failure, "Null response", doc);   // as Session logs a failed request
                 string text = File.ReadAllText(logger.LogFile);
                 Assert.Equal(Path.Combine(DALROTIXInfo.LocalParmPath, DALROTIXInfo.CurrentInfo.ApplicationName + "Log.txt"), logger.LogFile);
-                Assert.Contains("[ERROR]Part003LoggerTests.ProgramLoggerWritesEntriesAndDocumentsIntoItsFile : error " + marker, text);
+                Assert.Contains("[ERROR]LoggerTests.ProgramLoggerWritesEntriesAndDocumentsIntoItsFile : error " + marker, text);
                 Assert.Contains("Null response" + Environment.NewLine + "==============================", text);
                 Assert.Contains("<Name>" + marker + "</Name>", text);
             }
@@ -235,7 +235,7 @@ namespace Dalbelio.Tests
     }
 
     /// <summary>Converting and rounding helpers that the data layer uses on the host's values.</summary>
-    public class Part003ConvertTests
+    public class ConvertTests
     {
         [Theory]
         [InlineData("Nearest", 0, 2.5, 2.0)]        // Math.Round: to even
@@ -264,20 +264,20 @@ namespace Dalbelio.Tests
     }
 
     /// <summary>DALROTIXResult collecting results and showing them in DALROTIXResultDisplay.</summary>
-    public class Part002ResultTests
+    public class ResultTests
     {
-        public Part002ResultTests() { TestEnv.Init(); }
+        public ResultTests() { TestEnv.Init(); }
 
         [Fact]
         public void ResultCollectsPostsAndShowsThem()
         {
-            string name = "Part002Result" + Guid.NewGuid().ToString("N");
+            string name = "ResultsUser" + Guid.NewGuid().ToString("N");
             ENLogLevel before = DALROTIXInfo.CurrentLogger.LogLevel;
             var user = new DALROTIXParmUser(name, null);
             string localLog = Path.Combine(DALROTIXInfo.LocalParmPath, name + "Log.txt");
             try
             {
-                var result = new DALROTIXResult("Import results", "Part002", user);
+                var result = new DALROTIXResult("Import results", "ImportResults", user);
                 result.SetLogger(name);
                 result.Post(ENLogRequest.LogLocal, "Verify", enResultStatus.Successful, "Verifying, not posting");
                 result.Post(new DALROTIXResultDetail(ENLogRequest.LogGlobal, "Row 2", enResultStatus.Failed, "bad quantity", "7"));
