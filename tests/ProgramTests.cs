@@ -16,7 +16,8 @@ using static Dalbelio.Tests.CompanyFile;
 
 namespace Dalbelio.Tests
 {
-    /// <summary>Jobs 9 to 15: the items and orders jobs of the Dalbelio window, from behind the licence check.</summary>
+    /// <summary>The items, orders, report, forms and preferences jobs of the Dalbelio window, from
+    /// behind the licence check.</summary>
     public class ProgramTests : IDisposable
     {
         static readonly DateTime Today = DateTime.Today;
