@@ -196,6 +196,17 @@ namespace Dalbelio.Tests
             Assert.False(item.Find(new Filter(enFilterType.ItemRef, "Pretzel"), new Filter(new DalbelioGuid())));
         }
 
+        [Fact]
+        public void AssetFind_ByName_LoadsTheFixedAssetThroughItsOwnQuery()
+        {
+            session.Open(CompanyFile.Write(CompanyFile.Item("FixedAsset", "80000003-1", "Oven", "Deck oven")));
+            Asset asset = new Asset(session);
+
+            Assert.True(asset.Find("Oven"));
+            Assert.Equal("Oven", asset.FullName);
+            Assert.Equal(enObjectType.FixedAsset, asset.ObjectType());
+        }
+
         // ---- Orders
 
         [Theory]

@@ -80,7 +80,7 @@ namespace DALROTIX.Quick
         /// </summary>
         protected override string QueryRequest()
         {
-            return "ItemAssetQueryRq";
+            return "ItemFixedAssetQueryRq";
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace DALROTIX.Quick
         /// </summary>
         protected override string QueryResponse()
         {
-            return "ItemAssetQueryRs";
+            return "ItemFixedAssetQueryRs";
         }
 
 
