@@ -275,10 +275,11 @@ namespace DALROTIX
 		{
 			try
 			{
-				// Both lists must load. If the item list fails, the customer list is not
+				// Both lists must load: the unit weight is an item field and the total weight an
+				// order (customer) field. If the item list fails, the customer list is not
 				// attempted.
-				QuickField.ListItemNames(companyParm.ApplicationParm.CurrentSession);
-				QuickField.ListCustomerNames(companyParm.ApplicationParm.CurrentSession);
+				comboUnitWeightField.Items.AddRange(QuickField.ListItemNames(companyParm.ApplicationParm.CurrentSession));
+				comboTotalWeight.Items.AddRange(QuickField.ListCustomerNames(companyParm.ApplicationParm.CurrentSession));
 			}
 			catch (Exception ex_)
 			{

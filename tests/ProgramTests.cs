@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using DALROTIX;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UserDesigner;
@@ -297,9 +298,16 @@ namespace Dalbelio.Tests
         [Fact]
         public void PreferencesMenu_OpensDalbelioPreference()
         {
-            Start(Items);
-            object parm = Shown<DalbelioPreference>(() => Get<BarItem>("mnuFormsPreferences").PerformClick(), d => ProgramRun.Field(d, "localParm"));
-            Assert.Same(Get<DalbelioParm>("companyParm"), parm);
+            // The host's own custom fields (owner 0): the weight rows offer the item and customer ones.
+            Start(Items.Concat(new[] {
+                "<DataExtDefRet><OwnerID>0</OwnerID><DataExtID>20</DataExtID><DataExtName>Weight</DataExtName><DataExtType>STR255TYPE</DataExtType><AssignToObject>Item</AssignToObject></DataExtDefRet>",
+                "<DataExtDefRet><OwnerID>0</OwnerID><DataExtID>21</DataExtID><DataExtName>Load</DataExtName><DataExtType>STR255TYPE</DataExtType><AssignToObject>Customer</AssignToObject></DataExtDefRet>" }).ToArray());
+            object[] seen = (object[])Shown<DalbelioPreference>(() => Get<BarItem>("mnuFormsPreferences").PerformClick(), d => new[] { ProgramRun.Field(d, "localParm"),
+                ((RepositoryItemComboBox)ProgramRun.Field(d, "comboUnitWeightField")).Items.Cast<object>().ToArray(),
+                ((RepositoryItemComboBox)ProgramRun.Field(d, "comboTotalWeight")).Items.Cast<object>().ToArray() });
+            Assert.Same(Get<DalbelioParm>("companyParm"), seen[0]);
+            Assert.Equal(new object[] { "Weight" }, seen[1]);
+            Assert.Equal(new object[] { "Load" }, seen[2]);
             Assert.Empty(unexpected);
         }
     }
