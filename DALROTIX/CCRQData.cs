@@ -141,13 +141,13 @@ namespace DALROTIX
             // If LoadData throws, init stays false and the wait message is not closed.
             LoadData();
 
-            // Subscribers get the new data and list before init is set to true.
+            // Set after loading so an exception leaves the dataset marked stale and it retries on
+            // the next access, and before the event so a subscriber that reads the data does not
+            // start another refresh.
+            init = true;
+
             if (customEvent != null)
                 customEvent(new DALROTIXDatasetEventArgs(data, list));
-
-            // Set after loading so an exception leaves the dataset marked stale and it retries on
-            // the next access.
-            init = true;
 
             if (msgForm != null)
                 msgForm.StatusMainClose();
